@@ -284,6 +284,10 @@ namespace AS81_DTU_debugger
             /// </summary>
             AT_end
         }
+        /// <summary>
+        /// 按 AT_idx 编号的集合的大小，最大编号为 AT。
+        /// </summary>
+        public const int CBoxMaxNum = (int)AT_idx.AT + 1;
         private delegate void protocolTranStepsType();
         private delegate void passthoughStepsType(TabPage tpage);
         private delegate void UARTRXCBType();
@@ -414,6 +418,10 @@ namespace AS81_DTU_debugger
             public int rxcnt;
             public int txcnt;
             public byte[] uart_rx_buff;
+            public int rxfinish;
+            public int uart_tx_time_pace;
+            public int uart_tx_timeout;
+            public bool uart_tx_done;
         }
         /// <summary>
         /// nowstep and eachstep are double, so they can hold fractional step sizes, while steps and
@@ -1281,10 +1289,17 @@ namespace AS81_DTU_debugger
         private delegate void controlEn(Control ctl, bool en);
         private delegate void comboxadditems(ComboBox ctl, string text);
         private delegate void checkboxadditems(CheckBox ctl, bool ifchk, EventHandler handler);
+        /// <summary>
+        /// ChangeHandele 在控件所在线程上把 Control 的 Text 设为 Change。
+        /// </summary>
+        public Control Control;
+        public string Change;
+        public MethodInvoker ChangeHandele;
         public ControlUpdate()
         {
             // ReportProgress throws InvalidOperationException unless this is true.
             worker.WorkerReportsProgress = true;
+            ChangeHandele = delegate { Control.Text = Change; };
         }
         /// <summary>
         /// Enabled is inherited, so disabling a container also blocks input to every control inside

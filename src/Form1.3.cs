@@ -45,8 +45,7 @@ namespace AS81_DTU_debugger
         private int last_tabControl2_selected = 0;
 
         /// <summary>
-        /// Shared by all sends; each call to serialport1_TxBytes attaches its own Elapsed handler
-        /// to this timer.
+        /// Timer of the timed send (checkBox57); serialport1_TxBytes paces with its own timer.
         /// </summary>
         System.Timers.Timer txTimer = new System.Timers.Timer();
 
@@ -166,7 +165,8 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void serialport1_ReceivedDataHandler(object sender, SerialDataReceivedEventArgs e)
         {
-            _uart_cbs();
+            // While an AT command waits for its reply, the bytes go to the AT receive buffer.
+            if (AT_Busy) AT_uart_rx_cb(); else _uart_cbs();
 
         }
         /// <summary>
@@ -179,9 +179,9 @@ namespace AS81_DTU_debugger
             serialport1_TxBytes(sndbuf, 0, sndbuf.Length);
         }
         /// <summary>
-        /// Sends on a new thread so the caller returns at once. Bytes go out one per txTimer tick,
-        /// spaced by uart_tx_time_pace and starting at byts[start]. The thread then waits for
-        /// uart_tx_done or the timeout and echoes the sent span into textBox2.
+        /// Sends on a new thread so the caller returns at once. Bytes go out one per tick of the
+        /// send's own timer, spaced by uart_tx_time_pace and starting at byts[start]. The thread
+        /// then waits for uart_tx_done or the timeout and echoes the sent span into textBox3.
         /// </summary>
         private void serialport1_TxBytes(byte[] byts, int start, int count)
         {
@@ -198,22 +198,20 @@ namespace AS81_DTU_debugger
             {
                 double timer;
                 int tx_step_cnt = 0;
+                // Each send has its own timer, so its handler runs only for this send and the
+                // timed-send handler on the form's txTimer is not started by it.
+                System.Timers.Timer txTimer = new System.Timers.Timer();
                 txTimer.Elapsed += delegate(System.Object s1, System.Timers.ElapsedEventArgs e1)
                 {
                     txTimer.Stop();
-                    // BaudRate / 10 is characters per second for a 10-bit frame. At 9600 baud the
-                    // bound is 960, which allows up to 961 single-byte steps.
-                    if (tx_step_cnt <= serialPort1.BaudRate / 10)
+                    // BaudRate / 10 is characters per second for a 10-bit frame. At 9600 baud up
+                    // to 961 bytes go out one by one.
+                    if (tx_step_cnt < count && tx_step_cnt <= serialPort1.BaudRate / 10)
                     {
                         try
                         {
-                            // Writing past the end of byts throws, and the empty catch leaves the
-                            // timer stopped. So the per-byte run ends at the array's end, not at
-                            // start + count.
                             serialPort1.Write(byts, start + tx_step_cnt, 1);
                             tx_step_cnt++;
-                            // Single-byte writes do not add to txcnt; only the bulk writes below
-                            // do.
                             txTimer.Interval = at_uart.uart_tx_time_pace;
                             txTimer.Start();
                         }
@@ -223,41 +221,24 @@ namespace AS81_DTU_debugger
                     }
                     else
                     {
-                        // When start + count would run past the array, the write is cut to the
-                        // bytes left after start, and txcnt grows by that shorter length.
-                        if (start + count > byts.Length)
+                        // The bytes not yet sent go out in one write, then the whole span is
+                        // counted once.
+                        try
                         {
-                            try
-                            {
-                                serialPort1.Write(byts, start, byts.Length - start);
-                            }
-                            catch
-                            {
-                                return;
-                            }
-                            at_uart.txcnt += byts.Length - start;
-                            // label10 belongs to the UI thread, so the new count goes through
-                            // Invoke. textchange is one shared object, so Control and Change are
-                            // set just before each Invoke.
-                            textchange.Control = label10;
-                            textchange.Change = at_uart.txcnt.ToString();
-                            this.Invoke(textchange.ChangeHandele);
+                            serialPort1.Write(byts, start + tx_step_cnt, count - tx_step_cnt);
                         }
-                        else
+                        catch
                         {
-                            try
-                            {
-                                serialPort1.Write(byts, start, count);
-                            }
-                            catch
-                            {
-                                return;
-                            }
-                            at_uart.txcnt += count;
-                            textchange.Control = label10;
-                            textchange.Change = at_uart.txcnt.ToString();
-                            this.Invoke(textchange.ChangeHandele);
+                            return;
                         }
+                        at_uart.txcnt += count;
+                        // label10 belongs to the UI thread, so the new count goes through
+                        // Invoke. textchange is one shared object, so Control and Change are
+                        // set just before each Invoke.
+                        textchange.Control = label10;
+                        textchange.Change = at_uart.txcnt.ToString();
+                        this.Invoke(textchange.ChangeHandele);
+                        at_uart.uart_tx_done = true;
                     }
                 };
 
@@ -283,16 +264,15 @@ namespace AS81_DTU_debugger
                 // next send's wait early.
                 at_uart.uart_tx_done = false;
                 // The echo decodes the span as GB2312, whatever encoding was used to build byts.
-                textBox2.AppendText(Encoding.GetEncoding("gb2312").GetString(byts, start, count));
+                textchange.AppendText(textBox3, Encoding.GetEncoding("gb2312").GetString(byts, start, count));
             });
             serial1tx_thread.Start();
         }
 
         #region 执行命令单线程
         /// <summary>
-        /// Runs the set command (callback kind 2) for every checked RadioButton on the current tab
-        /// whose AccessibleDescription contains "ch". Each runs on its own thread, so several
-        /// commands can be in flight at once.
+        /// Runs the query (callback kind 1) for the checked RadioButton on the current tab whose
+        /// AccessibleDescription contains "ch", on its own thread.
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
@@ -304,9 +284,8 @@ namespace AS81_DTU_debugger
             }
             textBox1.Text = "";
 
-            // Every RadioButton on the page needs a non-null AccessibleDescription and an int Tag
-            // that indexes chkBoxs. A missing description throws at IndexOf, and a non-int Tag
-            // throws at the cast.
+            // Every RadioButton on the page needs a non-null AccessibleDescription, or IndexOf
+            // throws, and a Name registered in _at_cbs.
             foreach (Control ctrl in tabControl1.TabPages[tabControl1.SelectedIndex].Controls)
             {
                 Thread thread;
@@ -320,135 +299,7 @@ namespace AS81_DTU_debugger
                     if (threadstart == null)
                         threadstart = delegate()
                         {
-                            string cmds;
-                            int chkboxidx;
-                            chkboxidx = (int)ctrl.Tag;
-                            // Entries marked changeable fetch their parameter through
-                            // changeable_pmget first; on failure nothing is sent.
-                            if (chkBoxs[chkboxidx].changeable != "")
-                            {
-                                if (changeable_pmget(chkBoxs[chkboxidx].cmd) == false)
-                                {
-                                    MessageBox.Show("获取参数失败，请重试！");
-                                    return;
-                                }
-                                chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + chkBoxs[chkboxidx].pm);
-                            }
-                            else if (chkBoxs[chkboxidx].hexpwdable != "")
-                            {
-                                // Sent as cmd, then tx_para_hex, then the textBox13 text in double
-                                // quotes, e.g. cmd=<tx_para_hex>,"abc".
-                                chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + tx_para_hex + ",\"" + textBox13.Text + "\"");
-                            }
-                            else if (ctrl.AccessibleDescription == "CPMS")
-                            {
-                                // CPMS arguments depend on ppak.allpak, put.dest_pc and the sock
-                                // flags. With allpak 0 one command goes out: "1,1" for dest_pc 0,
-                                // otherwise "0", then pm or 0. For example, dest_pc 0 with an
-                                // empty pm gives cmd=1,1,0.
-                                if (ppak.allpak == 0)
-                                {
-                                    if (put.dest_pc == 0)
-                                        cmds = "1,1";
-                                    else
-                                        cmds = "0";
-                                    if (chkBoxs[chkboxidx].pm != "")
-                                        cmds = cmds + "," + chkBoxs[chkboxidx].pm;
-                                    else
-                                        cmds = cmds + ",0";
-                                    chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                }
-                                else
-                                {
-                                    // With allpak set and dest_pc 0, the result is the same single
-                                    // command as above.
-                                    if (put.dest_pc == 0)
-                                    {
-                                        cmds = "1,1";
-                                        if (chkBoxs[chkboxidx].pm != "")
-                                            cmds = cmds + "," + chkBoxs[chkboxidx].pm;
-                                        else
-                                            cmds = cmds + ",0";
-                                        chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                    }
-                                    else
-                                    {
-                                        // dest_pc is nonzero here: "0,pm" is sent twice, then one
-                                        // more command carrying the socket flags.
-                                        cmds = "0";
-                                        if (chkBoxs[chkboxidx].pm != "")
-                                            cmds = cmds + "," + chkBoxs[chkboxidx].pm;
-                                        else
-                                            cmds = cmds + ",0";
-                                        chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                        cmds = "0";
-                                        if (chkBoxs[chkboxidx].pm != "")
-                                            cmds = cmds + "," + chkBoxs[chkboxidx].pm;
-                                        else
-                                            cmds = cmds + ",0";
-                                        chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                        if (sock.agrs == 0)
-                                        {
-                                            // A leading 0, then one 0/1 for each of sock.cona to
-                                            // sock.cone, where any nonzero flag counts as 1. For
-                                            // example, only cona set gives cmd=0,1,0,0,0,0.
-                                            cmds = "0";
-                                            if (sock.cona == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.conb == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.conc == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.cond == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.cone == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                        }
-                                        else
-                                        {
-                                            // Same layout as the branch above: a leading 0 and
-                                            // five 0/1 socket flags.
-                                            if (sock.cona == 0)
-                                                cmds = "0,0";
-                                            else
-                                                cmds = "0,1";
-                                            if (sock.conb == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.conc == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.cond == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.cone == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                        }
-
-                                    }
-                                }
-                            }
-                            else
-                            {
-                                chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + chkBoxs[chkboxidx].pm);
-                            }
+                            _at_cbs[ctrl.Name](1, ctrl.Name);
                         };
 
                     thread = new Thread(threadstart);
@@ -461,8 +312,8 @@ namespace AS81_DTU_debugger
         #endregion
         #region 执行命令多线程
         /// <summary>
-        /// Same as button6_Click, but selects radio buttons whose AccessibleDescription contains
-        /// "sh".
+        /// Same as button6_Click, but runs the set (callback kind 2) for radio buttons whose
+        /// AccessibleDescription contains "sh".
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
@@ -486,120 +337,9 @@ namespace AS81_DTU_debugger
                     if (threadstart == null)
                         threadstart = delegate()
                         {
-                            string cmds;
-                            int chkboxidx;
-                            chkboxidx = (int)ctrl.Tag;
-                            if (chkBoxs[chkboxidx].changeable != "")
-                            {
-                                if (changeable_pmget(chkBoxs[chkboxidx].cmd) == false)
-                                {
-                                    MessageBox.Show("获取参数失败，请重试！");
-                                    return;
-                                }
-                                chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + chkBoxs[chkboxidx].pm);
-                            }
-                            else if (chkBoxs[chkboxidx].hexpwdable != "")
-                            {
-                                chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + tx_para_hex + ",\"" + textBox13.Text + "\"");
-                            }
-                            else if (ctrl.AccessibleDescription == "CPMS")
-                            {
-                                if (ppak.allpak == 0)
-                                {
-                                    if (put.dest_pc == 0)
-                                        cmds = "1,1";
-                                    else
-                                        cmds = "0";
-                                    if (chkBoxs[chkboxidx].pm != "")
-                                        cmds = cmds + "," + chkBoxs[chkboxidx].pm;
-                                    else
-                                        cmds = cmds + ",0";
-                                    chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                }
-                                else
-                                {
-                                    if (put.dest_pc == 0)
-                                    {
-                                        cmds = "1,1";
-                                        if (chkBoxs[chkboxidx].pm != "")
-                                            cmds = cmds + "," + chkBoxs[chkboxidx].pm;
-                                        else
-                                            cmds = cmds + ",0";
-                                        chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                    }
-                                    else
-                                    {
-                                        cmds = "0";
-                                        if (chkBoxs[chkboxidx].pm != "")
-                                            cmds = cmds + "," + chkBoxs[chkboxidx].pm;
-                                        else
-                                            cmds = cmds + ",0";
-                                        chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                        cmds = "0";
-                                        if (chkBoxs[chkboxidx].pm != "")
-                                            cmds = cmds + "," + chkBoxs[chkboxidx].pm;
-                                        else
-                                            cmds = cmds + ",0";
-                                        chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                        if (sock.agrs == 0)
-                                        {
-                                            cmds = "0";
-                                            if (sock.cona == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.conb == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.conc == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.cond == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.cone == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                        }
-                                        else
-                                        {
-                                            if (sock.cona == 0)
-                                                cmds = "0,0";
-                                            else
-                                                cmds = "0,1";
-                                            if (sock.conb == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.conc == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.cond == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            if (sock.cone == 0)
-                                                cmds = cmds + ",0";
-                                            else
-                                                cmds = cmds + ",1";
-                                            chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + cmds);
-                                        }
-
-                                    }
-                                }
-
-                            }
-                            else
-                            {
-                                chkBoxs[chkboxidx].callback(2, chkBoxs[chkboxidx].cmd + "=" + chkBoxs[chkboxidx].pm);
-                            }
+                            _at_cbs[ctrl.Name](2, ctrl.Name);
                         };
+
                     thread = new Thread(threadstart);
                     thread.Start();
 
@@ -610,7 +350,7 @@ namespace AS81_DTU_debugger
         #endregion
         #region 执行命令单线程
         /// <summary>
-        /// Query counterpart: runs callback kind 1 for checked radio buttons marked "zh", one
+        /// Execute counterpart: runs callback kind 3 for checked radio buttons marked "zh", one
         /// thread each.
         /// </summary>
         private void button9_Click(object sender, EventArgs e)
@@ -636,19 +376,7 @@ namespace AS81_DTU_debugger
                     if (threadstart == null)
                         threadstart = delegate()
                         {
-                            int chkboxidx;
-                            chkboxidx = (int)ctrl.Tag;
-                            if (chkBoxs[chkboxidx].changeable != "")
-                            {
-                                // The query runs first; changeable_pmput then saves the entry's pm
-                                // under cmd.
-                                chkBoxs[chkboxidx].callback(1, chkBoxs[chkboxidx].cmd);
-                                changeable_pmput(chkBoxs[chkboxidx].cmd, chkBoxs[chkboxidx].pm);
-                            }
-                            else
-                            {
-                                chkBoxs[chkboxidx].callback(1, chkBoxs[chkboxidx].cmd);
-                            }
+                            _at_cbs[ctrl.Name](3, ctrl.Name);
                         };
 
                     thread = new Thread(threadstart);

@@ -6,6 +6,7 @@ namespace AS81_DTU_debugger
     using System.IO.Ports;
     using System.Text;
     using System.Windows.Forms;
+    using AS81_debugger;
 
     public partial class Form1 : Form
     {
@@ -122,16 +123,8 @@ namespace AS81_DTU_debugger
 
         private void button12_Click(object sender, EventArgs e)
         {
-            if (checkBox3.Checked == true)
-            {
-                // When checkBox3 is on, the text in textBox54 is placed directly before the
-                // command.
-                chkbx_SAVEPM_cb(0x03, this.textBox54.Text + "UT_CFGSV1");
-            }
-            else
-            {
-                chkbx_SAVEPM_cb(0x03, "UT_CFGSV1");
-            }
+            // With checkBox3 on, AT_Cmd_TX_RX puts the textBox54 password in front of the frame.
+            chkbx_SAVEPM_cb(0x03, "UT_CFGSV1");
         }
 
         private void button2_Click(object sender, EventArgs e)

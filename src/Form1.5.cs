@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Timers;
+using AS81_debugger;
 
 namespace AS81_DTU_debugger
 {
@@ -53,7 +54,7 @@ namespace AS81_DTU_debugger
             // prefix is added when checkBox46 and at least one of the four letter boxes are
             // checked.
             byte[] readbuf;
-            string socket;
+            string socket = "";
             if (checkBox1.Checked == false)
             {
                 readbuf = new byte[textBox2.Text.Length];
@@ -64,17 +65,13 @@ namespace AS81_DTU_debugger
                         + (checkBox53.Checked ? "B" : "")
                         + (checkBox54.Checked ? "C" : "")
                         + (checkBox56.Checked ? "D" : "") + ":";
-                    // The prefix is written back into textBox2, and the bytes sent are encoded
-                    // from that updated text.
-                    textBox2.Text = socket + textBox2.Text;
                 }
-                readbuf = System.Text.Encoding.Default.GetBytes(textBox2.Text);
+                // The prefix goes in front of the bytes sent; textBox2 keeps the typed text.
+                readbuf = System.Text.Encoding.Default.GetBytes(socket + textBox2.Text);
 
                 try
                 {
                     serialport1_TxBytes(readbuf, 0, readbuf.Length);
-                    at_uart.txcnt += readbuf.Length;
-                    textchange.UpdateText(label10, at_uart.txcnt + "");
                 }
                 catch
                 {
@@ -98,8 +95,7 @@ namespace AS81_DTU_debugger
                     // The buffer holds one byte per three characters, plus slack for the prefix
                     // (at most 6 + 4 + 1 = 11 bytes) and a trailing partial byte.
                     readbuf = new byte[textBox2.Text.Length / 3 + 20];
-                    // str keeps the text from before the prefix is added to textBox2, so only the
-                    // typed hex is parsed. The prefix bytes are written directly.
+                    // Only the typed hex is parsed. The prefix bytes are written directly.
                     string str = textBox2.Text;
                     int i = 0;
                     if (checkBox46.Checked && (checkBox52.Checked || checkBox53.Checked || checkBox54.Checked || checkBox56.Checked))
@@ -117,7 +113,6 @@ namespace AS81_DTU_debugger
                         if (checkBox56.Checked) { pm += "D"; readbuf[i++] = 0x44; }
                         pm += ":";
                         readbuf[i++] = 0x3A;
-                        textBox2.Text = "Socket" + pm + textBox2.Text;
                     }
                     int j = 0;
                     // Each byte takes three characters, "XX ", and Substring(3*j, 2) skips the
@@ -138,8 +133,6 @@ namespace AS81_DTU_debugger
                     {
                         // Only the first i bytes of the buffer are sent.
                         serialport1_TxBytes(readbuf, 0, i);
-                        at_uart.txcnt += readbuf.Length;
-                        textchange.UpdateText(label10, at_uart.txcnt + "");
                     }
                     catch
                     {
@@ -287,8 +280,6 @@ namespace AS81_DTU_debugger
                     }
 
                     serialport1_TxBytes(to_send, 0, to_send.Length);
-                    at_uart.txcnt += to_send.Length;
-                    textchange.UpdateText(label10, at_uart.txcnt + "");
                 }
                 catch
                 {
@@ -361,8 +352,6 @@ namespace AS81_DTU_debugger
                     try
                     {
                         serialport1_TxBytes(to_send, 0, to_send.Length);
-                        at_uart.txcnt += to_send.Length;
-                        textchange.UpdateText(label10, at_uart.txcnt + "");
                     }
                     catch
                     {
@@ -623,12 +612,6 @@ namespace AS81_DTU_debugger
                 disstr = disstr + n + " ";
             }
             textchange.UpdateText(textBox58, disstr);
-        }
-
-        private void checkBox5_CheckedChanged(object sender, EventArgs e)
-        {
-            // This rebuilds tx_para_hex from the current input, and the result is not checked.
-            convert_to_hexpm(comboBox51.SelectedIndex);
         }
 
         private void button13_Click(object sender, EventArgs e)

@@ -54,7 +54,7 @@ namespace AS81_DTU_debugger
             step2.Height=30;
             step2.Location=new System.Drawing.Point(120,350);
             step2.Text="下一步";
-            step2.Click+=this.next_cr;
+            step2.Click+=delegate(object s,EventArgs a){netcfgpage++;uart_cfg_step(0,new EventArgs());};
             
 			this.tabControl2.TabPages[0].Controls.Add(step2);
         }
@@ -93,7 +93,7 @@ namespace AS81_DTU_debugger
             progressBar_init(1);
 			textchange.AppendText(textBox1,"\r\n查询串口参数...\r\n");
             //查询参数
-			AT_return ret = AT_Cmd_TX_RX(1,"UART", "", 2000);
+			AT_RxType ret = AT_Cmd_TX_RX(1,"UART", "", 2000);
 			List<string> retls = get_str_pms(ret.rx);
 			// A malformed reply is replaced by the defaults, so retls always has four entries for
 			// the indexing below.
@@ -166,7 +166,7 @@ namespace AS81_DTU_debugger
 			nextstep2.Height=30;
 			nextstep2.Location=new System.Drawing.Point(200,350);
 			nextstep2.Text="下一步";
-			nextstep2.Click+=this.uart_cfg_t2;
+			nextstep2.Click+=new ad{cs=this,sender=sender}.UartNext_Click;
 			
 			this.tabControl2.TabPages[0].Controls.Add(nextstep2);
         }
@@ -203,7 +203,7 @@ namespace AS81_DTU_debugger
 		{
 			progressBar_init(1);
 			textchange.AppendText(textBox1,"\r\n查询APN参数...\r\n");
-			AT_return ret=AT_Cmd_TX_RX(1,"NET_APN","", 2000);
+			AT_RxType ret=AT_Cmd_TX_RX(1,"NET_APN","", 2000);
 			List<string> ls =get_NET_APN_pm(ret.rx);
 			if(ls.Count!=3)
 			{
@@ -263,7 +263,7 @@ namespace AS81_DTU_debugger
 			nextstep2.Height=30;
 			nextstep2.Location=new System.Drawing.Point(200,350);
 			nextstep2.Text="下一步";
-			nextstep2.Click+=this.NET_APN_cfg_t2;
+			nextstep2.Click+=new ApnStep{form=this,sender=sender}.Next_Click;
 			
 			this.tabControl2.TabPages[0].Controls.Add(nextstep2);
 		}
@@ -281,7 +281,7 @@ namespace AS81_DTU_debugger
 			// addresses.
 			progressBar_init(6);
 			textchange.AppendText(textBox1,"\r\n查询通道参数...\r\n");
-			AT_return ret1=AT_Cmd_TX_RX(1,"ETH_CHEN","", 2000);
+			AT_RxType ret1=AT_Cmd_TX_RX(1,"ETH_CHEN","", 2000);
 			List<string> pon=get_str_pms(ret1.rx);
 			// The fallbacks are all channels OFF, all TCP and empty IP and port, so every list can
 			// be indexed safely.
@@ -290,7 +290,7 @@ namespace AS81_DTU_debugger
 				pon.Clear();pon.Add("OFF");pon.Add("OFF");pon.Add("OFF");pon.Add("OFF");
 			}
 			//读取连接方式
-			AT_return ret2=AT_Cmd_TX_RX(1,"ETH_CHTP","", 2000);
+			AT_RxType ret2=AT_Cmd_TX_RX(1,"ETH_CHTP","", 2000);
 			List<string> pswt=get_str_pms(ret2.rx);
 			if(pswt.Count!=4)
 			{
@@ -298,17 +298,17 @@ namespace AS81_DTU_debugger
 			}
 			//读取IP和端口
 			List<string>[] sIP = new List<string>[4];
-			AT_return ret3=AT_Cmd_TX_RX(1,"ETH_CH1IP","", 2000);
+			AT_RxType ret3=AT_Cmd_TX_RX(1,"ETH_CH1IP","", 2000);
 			sIP[0]=get_str_pms(ret3.rx);
 			// Each channel reply must be exactly IP and port. Otherwise both fields are blank.
 			if(sIP[0].Count!=2){sIP[0].Clear();sIP[0].Add("");sIP[0].Add("");}
-			AT_return ret4=AT_Cmd_TX_RX(1,"ETH_CH2IP","", 2000);
+			AT_RxType ret4=AT_Cmd_TX_RX(1,"ETH_CH2IP","", 2000);
 			sIP[1]=get_str_pms(ret4.rx);
 			if(sIP[1].Count!=2){sIP[1].Clear();sIP[1].Add("");sIP[1].Add("");}
-			AT_return ret5=AT_Cmd_TX_RX(1,"ETH_CH3IP","", 2000);
+			AT_RxType ret5=AT_Cmd_TX_RX(1,"ETH_CH3IP","", 2000);
 			sIP[2]=get_str_pms(ret5.rx);
 			if(sIP[2].Count!=2){sIP[2].Clear();sIP[2].Add("");sIP[2].Add("");}
-			AT_return ret6=AT_Cmd_TX_RX(1,"ETH_CH4IP","", 2000);
+			AT_RxType ret6=AT_Cmd_TX_RX(1,"ETH_CH4IP","", 2000);
 			sIP[3]=get_str_pms(ret6.rx);
 			if(sIP[3].Count!=2){sIP[3].Clear();sIP[3].Add("");sIP[3].Add("");}
 			destory_Controls_In_TabPage(this.tabControl2.TabPages[0]);
@@ -496,7 +496,8 @@ namespace AS81_DTU_debugger
 			nextstep2.Height=30;
 			nextstep2.Location=new System.Drawing.Point(132,350);
 			nextstep2.Text="高级设置";
-			nextstep2.Click+=next_cr3;
+			ModeStep step=new ModeStep{mode=mode,form=this,sock=sock};
+			nextstep2.Click+=step.Next_Click;
 			this.tabControl2.TabPages[0].Controls.Add(nextstep2);
 			
 			Button nextstep3=new Button();
@@ -504,7 +505,7 @@ namespace AS81_DTU_debugger
 			nextstep3.Height=30;
 			nextstep3.Location=new System.Drawing.Point(224,350);
 			nextstep3.Text="完成";
-			nextstep3.Click+=next_cr4;
+			nextstep3.Click+=step.Finish_Click;
 			this.tabControl2.TabPages[0].Controls.Add(nextstep3);
 		}
 		
@@ -515,7 +516,7 @@ namespace AS81_DTU_debugger
 			progressBar_init(1);
 			textchange.AppendText(textBox1,"\r\n查询网络连接和传输控制参数...\r\n");
 			//读取相关参数
-			AT_return ret=AT_Cmd_TX_RX(1,"ETH_TRANP","", 2000);
+			AT_RxType ret=AT_Cmd_TX_RX(1,"ETH_TRANP","", 2000);
 			List<string> ls =get_str_pms(ret.rx);
 			// The fallback values are, in order, signal strength, reconnect time, retransmit count
 			// and send timeout.
@@ -664,7 +665,7 @@ namespace AS81_DTU_debugger
 				}
 
 				this.Enabled=false;
-				next_cr5(null,new EventArgs());
+				netcfgpage++;pakpm_cfg_step(mode,sock);
 				this.Enabled=true;
 			};
 			this.tabControl2.TabPages[0].Controls.Add(nextstep2);

@@ -111,13 +111,9 @@ namespace AS81_DTU_debugger
             btn_lst.Location = new Point(50, y);
             btn_lst.Text = "上一步";
             //register event
-            btn_lst.Click += delegate
-            {
-                // The page is cleared before the target step runs. mode and sock are captured from
-                // this call and carried unchanged to that step.
-                destory_Controls_In_TabPage(tabControl2.TabPages[0]);
-                shortconnpm_cfg_step(mode, sock);
-            };
+            // mode and sock are captured from this call and carried unchanged to the next steps.
+            PacketStep step = new PacketStep { form = this, mode = mode, sock = sock };
+            btn_lst.Click += step.Back_Click;
             tabControl2.TabPages[0].Controls.Add(btn_lst);
 
             Button btn_nxt = new Button();
@@ -126,11 +122,7 @@ namespace AS81_DTU_debugger
             btn_nxt.Location = new Point(200, y);
             btn_nxt.Text = "下一步";
             //register event
-            btn_nxt.Click += delegate
-             {
-                 destory_Controls_In_TabPage(tabControl2.TabPages[0]);
-                 heartpm_cfg_step(mode, sock);
-             };
+            btn_nxt.Click += step.Next_Click;
             tabControl2.TabPages[0].Controls.Add(btn_nxt);
 
             y += 35;
@@ -274,11 +266,8 @@ namespace AS81_DTU_debugger
             btn_lst.Height = 30;
             btn_lst.Location = new Point(50, y);
             btn_lst.Text = "上一步";
-            btn_lst.Click += delegate
-            {
-                destory_Controls_In_TabPage(tabControl2.TabPages[0]);
-                pakpm_cfg_step(mode, sock);
-            };
+            HeartStep step = new HeartStep { form = this, mode = mode, sock = sock };
+            btn_lst.Click += step.Back_Click;
             tabControl2.TabPages[0].Controls.Add(btn_lst);
 
             Button btn_nxt = new Button();
@@ -286,11 +275,7 @@ namespace AS81_DTU_debugger
             btn_nxt.Height = 30;
             btn_nxt.Location = new Point(200, y);
             btn_nxt.Text = "下一步";
-            btn_nxt.Click += delegate
-             {
-                 destory_Controls_In_TabPage(tabControl2.TabPages[0]);
-                 regpm_cfg_step(mode, sock);
-             };
+            btn_nxt.Click += step.Next_Click;
             tabControl2.TabPages[0].Controls.Add(btn_nxt);
 
             y += 35;
@@ -447,11 +432,8 @@ namespace AS81_DTU_debugger
             btn_lst.Height = 30;
             btn_lst.Location = new Point(50, y);
             btn_lst.Text = "上一步";
-            btn_lst.Click += delegate
-            {
-                destory_Controls_In_TabPage(tabControl2.TabPages[0]);
-                heartpm_cfg_step(mode, sock);
-            };
+            RegStep step = new RegStep { form = this, mode = mode, sock = sock };
+            btn_lst.Click += step.Back_Click;
             tabControl2.TabPages[0].Controls.Add(btn_lst);
 
             Button btn_nxt = new Button();
@@ -459,11 +441,7 @@ namespace AS81_DTU_debugger
             btn_nxt.Height = 30;
             btn_nxt.Location = new Point(200, y);
             btn_nxt.Text = "下一步";
-            btn_nxt.Click += delegate
-            {
-                destory_Controls_In_TabPage(tabControl2.TabPages[0]);
-                shortconnpm_cfg_step(mode, sock);
-            };
+            btn_nxt.Click += step.Next_Click;
             tabControl2.TabPages[0].Controls.Add(btn_nxt);
 
             y += 35;
@@ -695,11 +673,8 @@ namespace AS81_DTU_debugger
             btn_lst.Height = 30;
             btn_lst.Location = new Point(50, y);
             btn_lst.Text = "上一步";
-            btn_lst.Click += delegate
-            {
-                destory_Controls_In_TabPage(tabControl2.TabPages[0]);
-                regpm_cfg_step(mode, sock);
-            };
+            ShortConnStep step = new ShortConnStep { form = this, mode = mode, sock = sock };
+            btn_lst.Click += step.Back_Click;
             tabControl2.TabPages[0].Controls.Add(btn_lst);
 
             Button btn_nxt = new Button();
@@ -707,11 +682,7 @@ namespace AS81_DTU_debugger
             btn_nxt.Height = 30;
             btn_nxt.Location = new Point(200, y);
             btn_nxt.Text = "下一步";
-            btn_nxt.Click += delegate
-            { 
-                destory_Controls_In_TabPage(tabControl2.TabPages[0]);
-                ppak_end(mode, sock);
-            };
+            btn_nxt.Click += step.Next_Click;
             tabControl2.TabPages[0].Controls.Add(btn_nxt);
 
             y += 35;

@@ -21,8 +21,8 @@ namespace AS81_DTU_debugger
             box.Text = "";
 
             string s = AT_Cmd_TX_RX(1, "SMS_ADMTEL", "", 2000).rx;
-            // An empty reply or any "+ERR:" gives an empty list, and the box is left cleared.
-            if (s.Length == 0 || s.IndexOf("+ERR:") >= 0)
+            // No reply (a NUL) or any "+ERR:" gives an empty list, and the box is left cleared.
+            if (s[0] == 0 || s.IndexOf("+ERR:") >= 0)
             {
                 this.Enabled = true;
                 return new List<string>(0);
@@ -103,10 +103,7 @@ namespace AS81_DTU_debugger
             {
                 button = new Button(); button.Width = 100; button.Height = 30; button.Location = new Point(50, 350);
                 button.Text = "上一步";
-                button.Click += (object a, EventArgs b) =>
-                {
-                    this.uart_cfg_step(a, b);
-                };
+                button.Click += new DebugStep { form = this, mode = mode, sock = sock }.Back_Click;
                 this.tabControl2.TabPages[0].Controls.Add(button);
             }
             {
@@ -352,10 +349,6 @@ namespace AS81_DTU_debugger
             }
             y += 35;
             ComboBox _serveracc = comboBox_Add(0, 10, y, 300, "", this.tabControl2.TabPages[2]);
-            button.Click += (object a, EventArgs b) =>
-            {
-                getAdminList(_serveracc);
-            };
             // Fills the box as soon as the tab is built. The button repeats the same query later.
             getAdminList(_serveracc);
             if(_serveracc.Items.Count != 0)
@@ -379,99 +372,12 @@ namespace AS81_DTU_debugger
                 button5.Text = "设为默认号码";
                 this.tabControl2.TabPages[2].Controls.Add(button5);
             }
-            button4.Click += (object a, EventArgs b) =>
-            {
-                ControlUpdate controlup = new ControlUpdate();
-                this.Enabled = false;
-                // A null selection means the text in the box matches no listed item.
-                itemType itemSel = (itemType)(textchange.ItemsText(_serveracc));
-                if (itemSel == null)
-                {
-                    textchange.AppendText(this.textBox1, "该项不存在！");
-                    this.Enabled = true;
-                    return;
-                }
-                // Entries shown with a leading '*' have it removed before the number is sent.
-                string rbi = itemSel.Name[0] == '*' ? itemSel.Name.Substring(1) : itemSel.Name;
-                if (!AT_Cmd_TX_RX(3, "SMS_ADMTEL", rbi, 2000).isok)
-                {
-                    textchange.AppendText(this.textBox1, "删除管理员号码失败！\r\n");
-                }
-                if (!AT_Cmd_TX_RX(3, "UT_CFGSV1", "", 2000).isok)
-                {
-                    textchange.AppendText(this.textBox1, "保存参数失败！\r\n");
-                }
-                else
-                {
-                    textchange.AppendText(this.textBox1, "保存参数成功！\r\n");
-                }
-                getAdminList(_serveracc);
-                this.Enabled = true;
-            };
-            button2.Click += (object a, EventArgs b) =>
-            {
-                ControlUpdate controlup = new ControlUpdate();
-                this.Enabled = false;
-                itemType itemSel = (itemType)(textchange.ItemsText(_serveracc));
-                if (itemSel == null)
-                {
-                    textchange.AppendText(this.textBox1, "该项不存在！");
-                    this.Enabled = true;
-                    return;
-                }
-                string t = itemSel.Name[0] == '*' ? itemSel.Name.Substring(1) : itemSel.Name;
-                if (!AT_Cmd_TX_RX(3, "SMS_ADMTEL", t, 2000).isok)
-                {
-                    textchange.AppendText(this.textBox1, "添加管理员号码失败！\r\n");
-                }
-                if (!AT_Cmd_TX_RX(3, "UT_CFGSV1", "", 2000).isok)
-                {
-                    textchange.AppendText(this.textBox1, "保存参数失败！\r\n");
-                }
-                else
-                {
-                    textchange.AppendText(this.textBox1, "保存参数成功！\r\n");
-                }
-                getAdminList(_serveracc);
-                this.Enabled = true;
-            };
-            button5.Click += (object a, EventArgs b) =>
-            {
-                ControlUpdate controlup = new ControlUpdate();
-                this.Enabled = false;
-                itemType itemSel = (itemType)(textchange.ItemsText(_serveracc));
-                if (itemSel == null)
-                {
-                    textchange.AppendText(this.textBox1, "该项不存在！");
-                    this.Enabled = true;
-                    return;
-                }
-                // Only entries with a leading '*' can be made default. Any other entry is reported
-                // as already default, and nothing is sent.
-                if (itemSel.Name[0] != '*')
-                {
-                    textchange.AppendText(this.textBox1, "该项已经是默认设置，用户无须重复设置。");
-                    this.Enabled = true;
-                    return;
-                }
-                string rbi = itemSel.Name[0] == '*' ? itemSel.Name.Substring(1) : itemSel.Name;
-                // '0' + rbi is string concatenation, so the command argument is "0" followed by
-                // the number.
-                if (!AT_Cmd_TX_RX(3, "SMS_ADMTEL", '0' + rbi, 2000).isok)
-                {
-                    textchange.AppendText(this.textBox1, "设为默认号码失败！\r\n");
-                }
-                if (!AT_Cmd_TX_RX(3, "UT_CFGSV1", "", 2000).isok)
-                {
-                    textchange.AppendText(this.textBox1, "保存参数失败！\r\n");
-                }
-                else
-                {
-                    textchange.AppendText(this.textBox1, "保存参数成功！\r\n");
-                }
-                getAdminList(_serveracc);
-                this.Enabled = true;
-            };
+            // The four admin-number buttons work on _serveracc through one AdminStep.
+            AdminStep admin = new AdminStep { box = _serveracc, form = this };
+            button.Click += admin.GetAdmins_Click;
+            button2.Click += admin.AddAdmin_Click;
+            button4.Click += admin.DelAdmin_Click;
+            button5.Click += admin.SaveDefNum_Click;
 
             y += 50;
             {

@@ -106,6 +106,8 @@ namespace AS81_DTU_debugger
         {
           form.netcfgpage++;
           // SelectedIndex is passed as read, so -1 flows on as the mode when nothing is selected.
+          // net_mode keeps it for net_cfg, which redraws pages 5-10 with it.
+          form.net_mode = mode.SelectedIndex;
           form.connpm_cfg_step(mode.SelectedIndex, sock);
           form.Enabled = true;
         }

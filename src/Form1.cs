@@ -397,6 +397,28 @@ namespace AS81_DTU_debugger
             // The chunk is decoded with the system ANSI code page (Encoding.Default). A multi-byte
             // character split across two chunks may show as two broken characters in the log.
             textchange.AppendText(textBox3, Encoding.Default.GetString(rx));
+            // The reply is complete once its last line is "OK" or an "+ERR" line.
+            string reply = "\r\n" + Encoding.Default.GetString(at_uart.uart_rx_buff, 0, at_uart.startidx);
+            if (reply.EndsWith("\r\nOK\r\n") || (reply.EndsWith("\r\n") && reply.IndexOf("\r\n+ERR") >= 0))
+                at_uart.uart_rx_cmd_end = true;
+        }
+
+        /// <summary>
+        /// Waits until the reply is complete (AT_uart_rx_cb sets uart_rx_cmd_end) or ms pass
+        /// (cmd_timer sets uart_rx_cmd_timeout), then sets rxfinish.
+        /// </summary>
+        private void AT_check_delay(int ms)
+        {
+            at_uart.uart_rx_cmd_timeout = false;
+            cmd_timer.AutoReset = false;
+            cmd_timer.Interval = ms;
+            cmd_timer.Start();
+            while (!at_uart.uart_rx_cmd_end && !at_uart.uart_rx_cmd_timeout)
+            {
+                Thread.Sleep(1);
+            }
+            cmd_timer.Stop();
+            at_uart.rxfinish = 1;
         }
 
         /// <summary>
@@ -408,13 +430,14 @@ namespace AS81_DTU_debugger
         {
             AT_RxType _result = default(AT_RxType);
             // A call made while another command is in flight returns at once and sends nothing.
-            // Callers detect this through the empty rx, which the early-return checks in the
+            // Callers detect this through the rx of one NUL, which the early-return checks in the
             // callbacks reject before they parse anything.
             if (AT_Busy)
             {
                 _result.end = true;
                 _result.isok = false;
-                _result.rx = "";
+                // rx holds one NUL, the same as a command that got no reply.
+                _result.rx = "\0";
                 // rbyte holds one zero byte, so code that reads rbyte[0] after a rejected call
                 // gets 0 instead of an out-of-range index.
                 _result.rbyte = new byte[1];
@@ -428,7 +451,7 @@ namespace AS81_DTU_debugger
             AT_Busy = true;
 
 
-            _result.rx = "";
+            _result.rx = "\0";
             // The frame is built in this order: optional prefix, then "AT+cmd", then the kind
             // suffix and CRLF. For example, with checkBox3 ticked, textBox54 "P", kind 2, cmd
             // "UART" and pm "a,b", the frame is "PAT+UART=a,b\r\n".
@@ -474,13 +497,18 @@ namespace AS81_DTU_debugger
                 // prefix.
                 textchange.AppendText(textBox3, "\r\n>>>>>>>" + cmd_kind + ":");
                 textchange.AppendText(textBox3, At);
-                // rxfinish is cleared before the write, so a completion flag left over from an
-                // earlier command is not read as this command's reply.
+                // rxfinish and the receive buffer are cleared before the write, so a completion
+                // flag or reply left over from an earlier command is not read as this command's.
                 at_uart.rxfinish = 0;
+                bytesset(at_uart.uart_rx_buff, 0, at_uart.startidx, 0);
+                at_uart.startidx = 0;
+                at_uart.uart_rx_cmd_end = false;
                 serialPort1.Write(At);
-                // The caller's wait value is passed through unchanged. All callbacks here use
-                // 2000.
+                // The caller's wait value is passed through unchanged. Most callbacks use 2000.
                 AT_check_delay(wait);
+                // With no reply rx is one NUL, which the callbacks treat as "no reply".
+                _result.rx = Encoding.Default.GetString(at_uart.uart_rx_buff, 0, Math.Max(at_uart.startidx, 1));
+                _result.isok = _result.rx.IndexOf("OK") >= 0;
                 // end is set only after AT_check_delay returns, so the caller stays blocked for
                 // the whole wait.
                 _result.end = true;
@@ -820,9 +848,8 @@ namespace AS81_DTU_debugger
             if (rx.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
-                // The APN reply is split with get_strs, not get_str_pms, because each field still
-                // carries a fixed-length lead-in that is cut off below.
-                List<string> rstring = get_strs(rx);
+                // The labelled APN reply is read the same way as on the wizard's APN page.
+                List<string> rstring = get_NET_APN_pm(rx);
                 // Exactly three strings are required. Any other count leaves the controls
                 // unchanged.
                 if (rstring.Count != 3)
@@ -831,12 +858,9 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    // Fixed offsets are cut: 5 characters from the first string, 10 from the
-                    // second and third. A string shorter than its offset makes Substring throw
-                    // ArgumentOutOfRangeException.
-                    comboBox11.Text = rstring[0].Substring(5);
-                    textBox15.Text = rstring[1].Substring(10);
-                    textBox17.Text = rstring[2].Substring(10);
+                    comboBox11.Text = rstring[0];
+                    textBox15.Text = rstring[1];
+                    textBox17.Text = rstring[2];
                     if (rx.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "APN参数查询成功！\r\n");

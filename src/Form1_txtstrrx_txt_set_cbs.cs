@@ -65,6 +65,9 @@ namespace AS81_DTU_debugger
             at_uart.startidx = 0;
             at_uart.rxcnt = 0;
             at_uart.txcnt = 0;
+            // 逐字节发送的间隔（ms，至少为1）和等待发送完成的最长时间（ms）。
+            at_uart.uart_tx_time_pace = 1;
+            at_uart.uart_tx_timeout = 2000;
             // Panels 2, 3 and 5 are placed at panel1's location and take its width. Panels 2 and 5
             // also take its height, while panel3 is fixed at 438.
             this.panel3.Width = this.panel1.Width;
