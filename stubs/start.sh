@@ -11,7 +11,8 @@ DEVICE=/tmp/dtu-device
 LOG=${DTU_LOG:-/tmp/dtu-standin.log}
 dotnet build stubs/DtuHost/DtuHost.csproj -nologo -v q
 dotnet build stubs/DtuStandIn/DtuStandIn.csproj -nologo -v q
-gcc -shared -fPIC -o stubs/DtuHost/bin/ptyshim.so stubs/ptyshim.c -ldl
+mkdir -p stubs/bin
+gcc -shared -fPIC -o stubs/bin/ptyshim.so stubs/ptyshim.c -ldl
 
 socat pty,raw,echo=0,link="$PORT" pty,raw,echo=0,link="$DEVICE" &
 socat_pid=$!
@@ -21,7 +22,7 @@ mono stubs/DtuStandIn/bin/Debug/net48/DtuStandIn.exe "$DEVICE" > "$LOG" &
 dtu_pid=$!
 echo "DTU stand-in on $DEVICE, program port $PORT, log $LOG"
 
-run=(env LD_PRELOAD="$PWD/stubs/DtuHost/bin/ptyshim.so" mono stubs/DtuHost/bin/Debug/net48/DtuHost.exe)
+run=(env LD_PRELOAD="$PWD/stubs/bin/ptyshim.so" mono stubs/DtuHost/bin/Debug/net48/DtuHost.exe)
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a "${run[@]}"
 else

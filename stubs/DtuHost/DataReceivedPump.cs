@@ -5,6 +5,7 @@ using System;
 using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace DtuHost
 {
@@ -15,12 +16,12 @@ namespace DtuHost
         static readonly object chars = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
             BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
 
-        /// <summary>Polls port on a background thread for as long as the process runs.</summary>
-        public static void Watch(SerialPort port)
+        /// <summary>Polls port on a background thread until the form that holds it is disposed.</summary>
+        public static void Watch(SerialPort port, Form form)
         {
             var poller = new Thread(() =>
             {
-                while (true)
+                while (!form.IsDisposed)
                 {
                     try
                     {

@@ -31,7 +31,7 @@ namespace DtuHost
                     }
                 }
                 var port = (SerialPort)typeof(Form1).GetField("serialPort1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                DataReceivedPump.Watch(port);
+                DataReceivedPump.Watch(port, form);
             });
             finder.IsBackground = true;
             finder.Start();
