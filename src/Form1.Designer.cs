@@ -483,10 +483,12 @@ namespace AS81_DTU_debugger
             this.tabControl1.Controls.Add(this.tabPage7);
             this.tabControl1.Controls.Add(this.tabPage11);
             this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabControl1.Location = new System.Drawing.Point(2, 2);
+            this.tabControl1.Location = new System.Drawing.Point(1, 2);
+            this.tabControl1.ItemSize = new System.Drawing.Size(80, 20);
             this.tabControl1.Multiline = true;
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(388, 440);
+            this.tabControl1.Size = new System.Drawing.Size(390, 440);
+            this.tabControl1.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.tabControl1.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControl1_Selected);
             // 
             // button6
@@ -540,7 +542,7 @@ namespace AS81_DTU_debugger
             this.tabPage2.Controls.Add(this.AT);
             this.tabPage2.Controls.Add(this.label2);
             this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Text = "设备/维护";
+            this.tabPage2.Text = "设备";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage4
@@ -777,7 +779,7 @@ namespace AS81_DTU_debugger
             this.tabPage7.Controls.Add(this.textBox43);
             this.tabPage7.Controls.Add(this.label27);
             this.tabPage7.Name = "tabPage7";
-            this.tabPage7.Text = "短连接/唤醒";
+            this.tabPage7.Text = "短连接";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage11
@@ -798,7 +800,7 @@ namespace AS81_DTU_debugger
             this.tabPage11.Controls.Add(this.HTTP_REQ);
             this.tabPage11.Controls.Add(this.comboBox46);
             this.tabPage11.Name = "tabPage11";
-            this.tabPage11.Text = "配置服务器/HTTP";
+            this.tabPage11.Text = "配置/HTTP";
             this.tabPage11.UseVisualStyleBackColor = true;
             // 
             // tabPage3
@@ -1311,26 +1313,26 @@ namespace AS81_DTU_debugger
             // label49
             // 
             this.label49.AutoSize = true;
-            this.label49.Location = new System.Drawing.Point(72, 190);
+            this.label49.Location = new System.Drawing.Point(116, 190);
             this.label49.Name = "label49";
             this.label49.Text = "IP";
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(92, 186);
+            this.textBox7.Location = new System.Drawing.Point(136, 186);
             this.textBox7.Name = "textBox7";
-            this.textBox7.Size = new System.Drawing.Size(150, 21);
+            this.textBox7.Size = new System.Drawing.Size(124, 21);
             // 
             // label50
             // 
             this.label50.AutoSize = true;
-            this.label50.Location = new System.Drawing.Point(248, 190);
+            this.label50.Location = new System.Drawing.Point(266, 190);
             this.label50.Name = "label50";
             this.label50.Text = "端口";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(284, 186);
+            this.textBox32.Location = new System.Drawing.Point(300, 186);
             this.textBox32.Name = "textBox32";
             this.textBox32.Size = new System.Drawing.Size(60, 21);
             // 
@@ -1345,26 +1347,26 @@ namespace AS81_DTU_debugger
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(72, 218);
+            this.label51.Location = new System.Drawing.Point(116, 218);
             this.label51.Name = "label51";
             this.label51.Text = "IP";
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(92, 214);
+            this.textBox8.Location = new System.Drawing.Point(136, 214);
             this.textBox8.Name = "textBox8";
-            this.textBox8.Size = new System.Drawing.Size(150, 21);
+            this.textBox8.Size = new System.Drawing.Size(124, 21);
             // 
             // label52
             // 
             this.label52.AutoSize = true;
-            this.label52.Location = new System.Drawing.Point(248, 218);
+            this.label52.Location = new System.Drawing.Point(266, 218);
             this.label52.Name = "label52";
             this.label52.Text = "端口";
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(284, 214);
+            this.textBox9.Location = new System.Drawing.Point(300, 214);
             this.textBox9.Name = "textBox9";
             this.textBox9.Size = new System.Drawing.Size(60, 21);
             // 
@@ -1379,26 +1381,26 @@ namespace AS81_DTU_debugger
             // label53
             // 
             this.label53.AutoSize = true;
-            this.label53.Location = new System.Drawing.Point(72, 246);
+            this.label53.Location = new System.Drawing.Point(116, 246);
             this.label53.Name = "label53";
             this.label53.Text = "IP";
             // 
             // textBox10
             // 
-            this.textBox10.Location = new System.Drawing.Point(92, 242);
+            this.textBox10.Location = new System.Drawing.Point(136, 242);
             this.textBox10.Name = "textBox10";
-            this.textBox10.Size = new System.Drawing.Size(150, 21);
+            this.textBox10.Size = new System.Drawing.Size(124, 21);
             // 
             // label54
             // 
             this.label54.AutoSize = true;
-            this.label54.Location = new System.Drawing.Point(248, 246);
+            this.label54.Location = new System.Drawing.Point(266, 246);
             this.label54.Name = "label54";
             this.label54.Text = "端口";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(284, 242);
+            this.textBox33.Location = new System.Drawing.Point(300, 242);
             this.textBox33.Name = "textBox33";
             this.textBox33.Size = new System.Drawing.Size(60, 21);
             // 
@@ -1413,26 +1415,26 @@ namespace AS81_DTU_debugger
             // label55
             // 
             this.label55.AutoSize = true;
-            this.label55.Location = new System.Drawing.Point(72, 274);
+            this.label55.Location = new System.Drawing.Point(116, 274);
             this.label55.Name = "label55";
             this.label55.Text = "IP";
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(92, 270);
+            this.textBox34.Location = new System.Drawing.Point(136, 270);
             this.textBox34.Name = "textBox34";
-            this.textBox34.Size = new System.Drawing.Size(150, 21);
+            this.textBox34.Size = new System.Drawing.Size(124, 21);
             // 
             // label56
             // 
             this.label56.AutoSize = true;
-            this.label56.Location = new System.Drawing.Point(248, 274);
+            this.label56.Location = new System.Drawing.Point(266, 274);
             this.label56.Name = "label56";
             this.label56.Text = "端口";
             // 
             // textBox35
             // 
-            this.textBox35.Location = new System.Drawing.Point(284, 270);
+            this.textBox35.Location = new System.Drawing.Point(300, 270);
             this.textBox35.Name = "textBox35";
             this.textBox35.Size = new System.Drawing.Size(60, 21);
             // 
