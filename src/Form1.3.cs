@@ -200,7 +200,9 @@ namespace AS81_DTU_debugger
                 int tx_step_cnt = 0;
                 // Each send has its own timer, so its handler runs only for this send and the
                 // timed-send handler on the form's txTimer is not started by it.
+                // AutoReset is off, so each Start raises one Elapsed and two ticks never overlap.
                 System.Timers.Timer txTimer = new System.Timers.Timer();
+                txTimer.AutoReset = false;
                 txTimer.Elapsed += delegate(System.Object s1, System.Timers.ElapsedEventArgs e1)
                 {
                     txTimer.Stop();
