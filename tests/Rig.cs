@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using AS81_DTU_debugger;
@@ -28,12 +29,13 @@ namespace DtuDebugger.Tests
         public readonly Dtu Dtu = new Dtu(TextWriter.Null);
         public readonly Form1 Form;
         public readonly string AppPort;
+        readonly string stem;
         readonly Process socat;
         readonly FileStream device;
 
         public Rig(bool open = true)
         {
-            string stem = "/tmp/dtutest-" + Process.GetCurrentProcess().Id + "-" + Interlocked.Increment(ref count);
+            stem = "/tmp/dtutest-" + Process.GetCurrentProcess().Id + "-" + Interlocked.Increment(ref count);
             AppPort = stem + "-app";
             socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + AppPort + " pty,raw,echo=0,link=" + stem + "-dtu") { UseShellExecute = false });
             Until(() => File.Exists(AppPort) && File.Exists(stem + "-dtu"), "socat");
@@ -53,9 +55,12 @@ namespace DtuDebugger.Tests
 
         public void Dispose()
         {
+            Until(() => !(bool)Field("AT_Busy"), "the last AT command");
             Ui(() => { Port.Close(); Form.Dispose(); });
             socat.Kill();
             device.Dispose();
+            File.Delete(AppPort);
+            File.Delete(stem + "-dtu");
         }
 
         /// <summary>Runs f on the UI thread, which is started on first use.</summary>
@@ -67,9 +72,22 @@ namespace DtuDebugger.Tests
                 var t = new Thread(() => { ui = new Control(); ui.CreateControl(); ready.Set(); Application.Run(); }) { IsBackground = true };
                 t.SetApartmentState(ApartmentState.STA);
                 t.Start();
-                ready.Wait();
+                Assert.True(ready.Wait(60000), "the UI thread did not start");
             }
-            return (T)ui.Invoke(f);
+            if (!ui.InvokeRequired) return f();
+            // A blocked UI thread fails the test instead of hanging the run.
+            T result = default(T);
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            ui.BeginInvoke((MethodInvoker)(() =>
+            {
+                try { result = f(); }
+                catch (Exception e) { error = e; }
+                finally { done.Set(); }
+            }));
+            if (!done.Wait(60000)) throw new TimeoutException("the UI thread is blocked");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            return result;
         }
 
         public static void Ui(Action a) => Ui(() => { a(); return 0; });
