@@ -100,18 +100,16 @@ namespace AS81_DTU_debugger
                     int i = 0;
                     if (checkBox46.Checked && (checkBox52.Checked || checkBox53.Checked || checkBox54.Checked || checkBox56.Checked))
                     {
-                        string pm = "";
                         readbuf[i++] = 0x53;
                         readbuf[i++] = 0x6F;
                         readbuf[i++] = 0x63;
                         readbuf[i++] = 0x6B;
                         readbuf[i++] = 0x65;
                         readbuf[i++] = 0x74;
-                        if (checkBox52.Checked) { pm += "A"; readbuf[i++] = 0x41; }
-                        if (checkBox53.Checked) { pm += "B"; readbuf[i++] = 0x42; }
-                        if (checkBox54.Checked) { pm += "C"; readbuf[i++] = 0x43; }
-                        if (checkBox56.Checked) { pm += "D"; readbuf[i++] = 0x44; }
-                        pm += ":";
+                        if (checkBox52.Checked) { readbuf[i++] = 0x41; }
+                        if (checkBox53.Checked) { readbuf[i++] = 0x42; }
+                        if (checkBox54.Checked) { readbuf[i++] = 0x43; }
+                        if (checkBox56.Checked) { readbuf[i++] = 0x44; }
                         readbuf[i++] = 0x3A;
                     }
                     int j = 0;
