@@ -1,5 +1,3 @@
-using System;
-using System.Text;
 using System.Windows.Forms;
 
 namespace AS81_DTU_debugger
@@ -44,12 +42,10 @@ namespace AS81_DTU_debugger
         }
         bw.textchange.AppendText(bw.textBox3, "\r\n>>>>>>>>>>>>>>>>>AT:");
         bw.textchange.AppendText(bw.textBox3, Atstring);
-        bw.bytesset(bw.at_uart.uart_rx_buff, 0, bw.at_uart.startidx, 0);
-        bw.at_uart.startidx = 0;
-        bw.at_uart.uart_rx_cmd_end = false;
+        bw.AT_rx_clear();
         bw.serialPort1.Write(Atstring);
         bw.AT_check_delay(2000);
-        Atrx.rx = Encoding.Default.GetString(bw.at_uart.uart_rx_buff, 0, Math.Max(bw.at_uart.startidx, 1));
+        Atrx.rx = bw.AT_rx_reply();
         Atrx.isok = Atrx.rx.IndexOf("OK") >= 0;
         bw.AT_Busy = false;
         Atrx.end = true;

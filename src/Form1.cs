@@ -404,6 +404,25 @@ namespace AS81_DTU_debugger
         }
 
         /// <summary>
+        /// Empties the AT receive buffer before a frame is sent.
+        /// </summary>
+        private void AT_rx_clear()
+        {
+            bytesset(at_uart.uart_rx_buff, 0, at_uart.startidx, 0);
+            at_uart.startidx = 0;
+            at_uart.uart_rx_cmd_end = false;
+        }
+
+        /// <summary>
+        /// The reply received since AT_rx_clear. With no reply it is one NUL, which the callbacks
+        /// treat as "no reply".
+        /// </summary>
+        private string AT_rx_reply()
+        {
+            return Encoding.Default.GetString(at_uart.uart_rx_buff, 0, Math.Max(at_uart.startidx, 1));
+        }
+
+        /// <summary>
         /// Waits until the reply is complete (AT_uart_rx_cb sets uart_rx_cmd_end) or ms pass
         /// (cmd_timer sets uart_rx_cmd_timeout), then sets rxfinish.
         /// </summary>
@@ -500,14 +519,11 @@ namespace AS81_DTU_debugger
                 // rxfinish and the receive buffer are cleared before the write, so a completion
                 // flag or reply left over from an earlier command is not read as this command's.
                 at_uart.rxfinish = 0;
-                bytesset(at_uart.uart_rx_buff, 0, at_uart.startidx, 0);
-                at_uart.startidx = 0;
-                at_uart.uart_rx_cmd_end = false;
+                AT_rx_clear();
                 serialPort1.Write(At);
                 // The caller's wait value is passed through unchanged. Most callbacks use 2000.
                 AT_check_delay(wait);
-                // With no reply rx is one NUL, which the callbacks treat as "no reply".
-                _result.rx = Encoding.Default.GetString(at_uart.uart_rx_buff, 0, Math.Max(at_uart.startidx, 1));
+                _result.rx = AT_rx_reply();
                 _result.isok = _result.rx.IndexOf("OK") >= 0;
                 // end is set only after AT_check_delay returns, so the caller stays blocked for
                 // the whole wait.

@@ -162,8 +162,11 @@ namespace DtuDebugger.Tests
             }
         }
 
+        /// <summary>Waits until the wire has been quiet for quiet ms, then returns what it carried, in hex.</summary>
+        public string WireHex(int quiet = 300) => BitConverter.ToString(WireBytes(quiet)).Replace('-', ' ');
+
         /// <summary>Waits until the wire has been quiet for quiet ms, then returns what it carried.</summary>
-        public string WireHex(int quiet = 300)
+        public byte[] WireBytes(int quiet = 300)
         {
             var got = new List<byte>();
             int idle = 0;
@@ -174,7 +177,7 @@ namespace DtuDebugger.Tests
                 idle = b.Length == 0 ? idle + 20 : 0;
                 Thread.Sleep(20);
             }
-            return BitConverter.ToString(got.ToArray()).Replace('-', ' ');
+            return got.ToArray();
         }
     }
 }

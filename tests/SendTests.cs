@@ -38,21 +38,13 @@ namespace DtuDebugger.Tests
                 Tick(rig, "checkBox52", true);
                 Tick(rig, "checkBox53", true);
                 Send(rig, "hello");
-                Assert.Equal("SocketAB:hello", Ascii(rig));
+                Assert.Equal("SocketAB:hello", System.Text.Encoding.ASCII.GetString(rig.WireBytes(600)));
                 Assert.Equal("hello", rig.Text("textBox2"));
 
                 Rig.Ui(() => rig.Get<TextBox>("textBox2").Text = "");
                 rig.Post("button2");
                 Assert.Equal("请先输入数据！", Rig.Message());
             }
-        }
-
-        static string Ascii(Rig rig)
-        {
-            string hex = rig.WireHex(600);
-            var sb = new System.Text.StringBuilder();
-            foreach (string b in hex.Split(' ')) if (b != "") sb.Append((char)System.Convert.ToByte(b, 16));
-            return sb.ToString();
         }
 
         [Fact]
