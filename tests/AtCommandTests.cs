@@ -25,7 +25,7 @@ namespace DtuDebugger.Tests
 
         [Theory]
         [InlineData("UT_WKMODE", new[] { "comboBox6" }, new[] { "SMS" }, new[] { "HTTPD" })]
-        [InlineData("UART", new[] { "comboBox8", "comboBox7", "comboBox9", "comboBox10" }, new[] { "115200", "7", "2", "EVEN" }, new[] { "57600", "8", "1.5", "ODD" })]
+        [InlineData("UART", new[] { "comboBox8", "comboBox7", "comboBox9", "comboBox10" }, new[] { "115200", "7", "2", "EVEN" }, new[] { "57600", "8", "1.5", "NONE" })]
         [InlineData("NET_APN", new[] { "comboBox11", "textBox15", "textBox17" }, new[] { "UNINET", "user1", "pw1" }, new[] { "CMWAP", "user2", "pw2" })]
         [InlineData("ETH_PKTP", new[] { "textBox49", "textBox48", "textBox47", "comboBox44", "textBox51" }, new[] { "512", "300", "200", "ON", "13" }, new[] { "256", "100", "50", "OFF", "10" })]
         [InlineData("ETH_HTTM", new[] { "textBox20", "textBox23", "textBox12", "textBox24" }, new[] { "10", "20", "30", "40" }, new[] { "41", "42", "43", "44" })]
@@ -59,7 +59,7 @@ namespace DtuDebugger.Tests
                 Run(rig, "SMS_ADMTEL", "button7", "成功添加");
                 Rig.Ui(() => rig.Get<TextBox>("textBox31").Text = "13800000001");
                 Run(rig, "SMS_ADMDEL", "button7", "成功删除");
-                Assert.Equal(new[] { "13900000002" }, rig.Dtu.Admins);
+                Assert.Equal(new[] { "13900000002" }, rig.Dtu.Admins.Where(a => a != null));
             }
         }
 

@@ -167,18 +167,21 @@ namespace DtuDebugger.Tests
                 var box = rig.PageControls(2).OfType<ComboBox>().Single();
                 Rig.Until(() => Rig.Ui(() => box.Text) == "13800000001(默认)", "the admin list");
 
-                Set(box, "13900000002");
-                rig.Click(rig.PageButton(2, "添加此管理员号码"));
-                Assert.Equal(new[] { "13800000001", "13900000002" }, rig.Dtu.Admins);
-                Set(box, "13900000002");
+                foreach (string number in new[] { "13700000003", "13600000004" })
+                {
+                    Set(box, number);
+                    rig.Click(rig.PageButton(2, "添加此管理员号码"));
+                }
+                Assert.Equal(new[] { "13800000001", "13700000003", "13600000004" }, rig.Dtu.Admins);
+                Set(box, "13600000004");
                 rig.Click(rig.PageButton(2, "设为默认号码"));
-                Assert.Equal(new[] { "13900000002", "13800000001" }, rig.Dtu.Admins);
-                Rig.Until(() => Rig.Ui(() => box.Text) == "13900000002(默认)", "the new default");
+                Rig.Until(() => Rig.Ui(() => box.Text) == "13600000004(默认)", "the new default");
+                Assert.Equal(new[] { "13600000004(默认)", "13700000003", "13800000001" }, Rig.Ui(() => box.Items.Cast<string>().ToArray()));
                 Set(box, "13800000001");
                 rig.Click(rig.PageButton(2, "删除此管理员号码"));
-                Assert.Equal(new[] { "13900000002" }, rig.Dtu.Admins);
+                Assert.Equal(new[] { "13600000004", "13700000003" }, rig.Dtu.Admins.Where(a => a != null));
                 rig.Click(rig.PageButton(2, "查询管理员号码列表"));
-                Rig.Until(() => Rig.Ui(() => box.Items.Count) == 1, "the list after delete");
+                Rig.Until(() => Rig.Ui(() => box.Items.Count) == 2, "the list after delete");
 
                 rig.Post(rig.PageButton(2, "设为短信模式"));
                 Assert.Equal("\r\n向导设置已完成，参数已经全部配置！\r\n", Rig.Message());

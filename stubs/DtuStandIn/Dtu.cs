@@ -72,6 +72,7 @@ namespace DtuStandIn
                                              "NET_CREG", "ETH_OTACONN", "ETH_OTADISC", "UT_RECOVERY2", "UT_RECOVERY3" };
 
         public readonly Dictionary<string, List<string>> Values = new Dictionary<string, List<string>>();
+        /// <summary>Admin numbers in fixed slots; an emptied slot holds null.</summary>
         public readonly List<string> Admins = new List<string> { "13800000001" };
         /// <summary>Every read, in order (lock it to read).</summary>
         public readonly List<byte[]> Reads = new List<byte[]>();
@@ -180,11 +181,21 @@ namespace DtuStandIn
             if (name == "SMS_ADMTEL" || name == "SMS_ADMDEL")
             {
                 if (pm == null)
-                    return name == "SMS_ADMTEL" ? "\r\n" + string.Concat(Admins.Select(a => ":" + a + "\r\n")) + "\r\nOK\r\n" : "+ERR:2\r\n";
+                    return name == "SMS_ADMTEL" ? "\r\n" + string.Concat(Admins.Where(a => a != null).Select(a => ":" + a + "\r\n")) + "\r\nOK\r\n" : "+ERR:2\r\n";
                 string number = pm[0].TrimStart('*', ':');
                 if (number.IndexOf('(') >= 0) number = number.Substring(0, number.IndexOf('('));
-                if (name == "SMS_ADMDEL") Admins.Remove(number);
-                else if (!Admins.Contains(number)) Admins.Add(number);
+                // a delete empties the number's slot; an add fills the first empty slot, else a new one
+                if (name == "SMS_ADMDEL")
+                {
+                    int slot = Admins.IndexOf(number);
+                    if (slot >= 0) Admins[slot] = null;
+                }
+                else if (!Admins.Contains(number))
+                {
+                    int slot = Admins.IndexOf(null);
+                    if (slot >= 0) Admins[slot] = number;
+                    else Admins.Add(number);
+                }
                 return "OK\r\n";
             }
             if (!Values.ContainsKey(name)) return "+ERR:1\r\n";
@@ -201,7 +212,8 @@ namespace DtuStandIn
             }
             if (name == "ETH_TRANP" && pm.Length == 5) pm = pm.Take(4).ToArray();
             if (pm.Length != values.Count) return "+ERR:2\r\n";
-            Values[name] = pm.Select(v => v == "NONE" ? "" : v).ToList();
+            // NONE stands for an empty value only in a one-field set; elsewhere it is a value
+            Values[name] = pm.Select(v => v == "NONE" && pm.Length == 1 ? "" : v).ToList();
             return "OK\r\n";
         }
     }
