@@ -29,8 +29,8 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    textBox8.Text = pms[0];
-                    textBox9.Text = pms[1];
+                    textchange.UpdateText(textBox8, pms[0]);
+                    textchange.UpdateText(textBox9, pms[1]);
                     // The boxes are overwritten before "OK" is looked for. A reply with exactly
                     // two parameters but no "OK" still changes both fields, just without a log
                     // line.
@@ -72,8 +72,8 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    textBox10.Text = pms[0];
-                    textBox33.Text = pms[1];
+                    textchange.UpdateText(textBox10, pms[0]);
+                    textchange.UpdateText(textBox33, pms[1]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "通道C连接IP地址和端口查询成功！\r\n");
@@ -110,8 +110,8 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    textBox34.Text = pms[0];
-                    textBox35.Text = pms[1];
+                    textchange.UpdateText(textBox34, pms[0]);
+                    textchange.UpdateText(textBox35, pms[1]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "通道D连接IP地址和端口查询成功！\r\n");
@@ -145,7 +145,7 @@ namespace AS81_DTU_debugger
                 List<string> pms = get_str_pms(rcv_string);
                 // Only the first parameter is used, and any further ones are ignored. The combo
                 // box text is set directly, so a value outside its list still shows.
-                comboBox47.Text = pms[0];
+                textchange.UpdateText(comboBox47, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "配置服务器开关查询成功！\r\n");
@@ -179,8 +179,8 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    textBox18.Text = pms[0];
-                    textBox19.Text = pms[1];
+                    textchange.UpdateText(textBox18, pms[0]);
+                    textchange.UpdateText(textBox19, pms[1]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "配置服务器IP地址和端口查询成功！\r\n");
@@ -213,7 +213,7 @@ namespace AS81_DTU_debugger
                 List<string> pms = get_str_pms(rcv_string);
                 // The first parameter replaces the URL box. A URL that the reply splits into more
                 // parameters keeps only its first piece here.
-                textBox52.Text = pms[0];
+                textchange.UpdateText(textBox52, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "默认HTTP URL地址查询成功！\r\n");
@@ -240,7 +240,7 @@ namespace AS81_DTU_debugger
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                comboBox46.Text = pms[0];
+                textchange.UpdateText(comboBox46, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "默认HTTP 请求方式查询成功！\r\n");
@@ -335,10 +335,10 @@ namespace AS81_DTU_debugger
                 {
                     // Parameters are written back in the same box order used to build the outgoing
                     // text. Reordering one side without the other swaps channels.
-                    comboBox22.Text = pms[0];
-                    comboBox20.Text = pms[1];
-                    comboBox36.Text = pms[2];
-                    comboBox19.Text = pms[3];
+                    textchange.UpdateText(comboBox22, pms[0]);
+                    textchange.UpdateText(comboBox20, pms[1]);
+                    textchange.UpdateText(comboBox36, pms[2]);
+                    textchange.UpdateText(comboBox19, pms[3]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "短连接开关查询成功！\r\n");
@@ -374,10 +374,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    textBox38.Text = pms[0];
-                    textBox37.Text = pms[1];
-                    textBox39.Text = pms[2];
-                    textBox36.Text = pms[3];
+                    textchange.UpdateText(textBox38, pms[0]);
+                    textchange.UpdateText(textBox37, pms[1]);
+                    textchange.UpdateText(textBox39, pms[2]);
+                    textchange.UpdateText(textBox36, pms[3]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "短连接下线时间查询成功！\r\n");
@@ -412,10 +412,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox39.Text = pms[0];
-                    comboBox37.Text = pms[1];
-                    comboBox38.Text = pms[2];
-                    comboBox40.Text = pms[3];
+                    textchange.UpdateText(comboBox39, pms[0]);
+                    textchange.UpdateText(comboBox37, pms[1]);
+                    textchange.UpdateText(comboBox38, pms[2]);
+                    textchange.UpdateText(comboBox40, pms[3]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "短连接开关查询成功！\r\n");
@@ -443,7 +443,7 @@ namespace AS81_DTU_debugger
             // A literal "NONE" is cleared before the exchange, so a set sends an empty value
             // instead of those four letters. The box stays empty even if the reply is then
             // rejected.
-            if (textBox40.Text == "NONE") textBox40.Text = "";
+            if (textBox40.Text == "NONE") Invoke((MethodInvoker)delegate { textBox40.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox40.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
@@ -451,7 +451,7 @@ namespace AS81_DTU_debugger
                 List<string> pms = get_str_pms(rcv_string);
                 // On a query the box takes whatever the device returns, which may be "NONE". The
                 // next set then clears it again.
-                textBox40.Text = pms[0];
+                textchange.UpdateText(textBox40, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "A通道短连接唤醒密钥查询成功！\r\n");
@@ -475,13 +475,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_WAKKEY2_cb(int cmdkind, string cmd)
         {
-            if (textBox41.Text == "NONE") textBox41.Text = "";
+            if (textBox41.Text == "NONE") Invoke((MethodInvoker)delegate { textBox41.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox41.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox41.Text = pms[0];
+                textchange.UpdateText(textBox41, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "B通道短连接唤醒密钥查询成功！\r\n");
@@ -505,13 +505,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_WAKKEY3_cb(int cmdkind, string cmd)
         {
-            if (textBox42.Text == "NONE") textBox42.Text = "";
+            if (textBox42.Text == "NONE") Invoke((MethodInvoker)delegate { textBox42.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox42.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox42.Text = pms[0];
+                textchange.UpdateText(textBox42, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "C通道短连接唤醒密钥查询成功！\r\n");
@@ -535,13 +535,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_WAKKEY4_cb(int cmdkind, string cmd)
         {
-            if (textBox43.Text == "NONE") textBox43.Text = "";
+            if (textBox43.Text == "NONE") Invoke((MethodInvoker)delegate { textBox43.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox43.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox43.Text = pms[0];
+                textchange.UpdateText(textBox43, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "D通道短连接唤醒密钥查询成功！\r\n");
@@ -575,10 +575,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox12.Text = pms[0];
-                    comboBox27.Text = pms[1];
-                    comboBox21.Text = pms[2];
-                    comboBox28.Text = pms[3];
+                    textchange.UpdateText(comboBox12, pms[0]);
+                    textchange.UpdateText(comboBox27, pms[1]);
+                    textchange.UpdateText(comboBox21, pms[2]);
+                    textchange.UpdateText(comboBox28, pms[3]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "心跳包开关查询成功！\r\n");
@@ -613,10 +613,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    textBox20.Text = pms[0];
-                    textBox23.Text = pms[1];
-                    textBox12.Text = pms[2];
-                    textBox24.Text = pms[3];
+                    textchange.UpdateText(textBox20, pms[0]);
+                    textchange.UpdateText(textBox23, pms[1]);
+                    textchange.UpdateText(textBox12, pms[2]);
+                    textchange.UpdateText(textBox24, pms[3]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "心跳包时间查询成功！\r\n");
@@ -644,7 +644,7 @@ namespace AS81_DTU_debugger
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox44.Text = pms[0];
+                textchange.UpdateText(textBox44, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "配置服务器心跳时间查询成功！\r\n");
@@ -667,13 +667,13 @@ namespace AS81_DTU_debugger
         {
             // Heartbeat data for channel A. A literal "NONE" is cleared before sending, as with
             // the wake keys.
-            if (textBox16.Text == "NONE") textBox16.Text = "";
+            if (textBox16.Text == "NONE") Invoke((MethodInvoker)delegate { textBox16.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox16.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox16.Text = pms[0];
+                textchange.UpdateText(textBox16, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "通道A心跳数据查询成功！\r\n");
@@ -697,13 +697,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_HRTDT2_cb(int cmdkind, string cmd)
         {
-            if (textBox25.Text == "NONE") textBox25.Text = "";
+            if (textBox25.Text == "NONE") Invoke((MethodInvoker)delegate { textBox25.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox25.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox25.Text = pms[0];
+                textchange.UpdateText(textBox25, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "通道B心跳数据查询成功！\r\n");
@@ -727,13 +727,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_HRTDT3_cb(int cmdkind, string cmd)
         {
-            if (textBox26.Text == "NONE") textBox26.Text = "";
+            if (textBox26.Text == "NONE") Invoke((MethodInvoker)delegate { textBox26.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox26.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox26.Text = pms[0];
+                textchange.UpdateText(textBox26, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "通道C心跳数据查询成功！\r\n");
@@ -757,13 +757,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_HRTDT4_cb(int cmdkind, string cmd)
         {
-            if (textBox27.Text == "NONE") textBox27.Text = "";
+            if (textBox27.Text == "NONE") Invoke((MethodInvoker)delegate { textBox27.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox27.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox27.Text = pms[0];
+                textchange.UpdateText(textBox27, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "通道D心跳数据查询成功！\r\n");
@@ -797,10 +797,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox34.Text = pms[0];
-                    comboBox33.Text = pms[1];
-                    comboBox35.Text = pms[2];
-                    comboBox32.Text = pms[3];
+                    textchange.UpdateText(comboBox34, pms[0]);
+                    textchange.UpdateText(comboBox33, pms[1]);
+                    textchange.UpdateText(comboBox35, pms[2]);
+                    textchange.UpdateText(comboBox32, pms[3]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "注册包开关查询成功！\r\n");
@@ -834,10 +834,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox13.Text = pms[0];
-                    comboBox29.Text = pms[1];
-                    comboBox30.Text = pms[2];
-                    comboBox31.Text = pms[3];
+                    textchange.UpdateText(comboBox13, pms[0]);
+                    textchange.UpdateText(comboBox29, pms[1]);
+                    textchange.UpdateText(comboBox30, pms[2]);
+                    textchange.UpdateText(comboBox31, pms[3]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "注册包模式查询成功！\r\n");
@@ -860,13 +860,13 @@ namespace AS81_DTU_debugger
         private void chkbx_REGDT1_cb(int cmdkind, string cmd)
         {
             // Registration packet data for channel A. A literal "NONE" is cleared before sending.
-            if (textBox22.Text == "NONE") textBox22.Text = "";
+            if (textBox22.Text == "NONE") Invoke((MethodInvoker)delegate { textBox22.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox22.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox22.Text = pms[0];
+                textchange.UpdateText(textBox22, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "通道A注册包数据查询成功！\r\n");
@@ -890,13 +890,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_REGDT2_cb(int cmdkind, string cmd)
         {
-            if (textBox21.Text == "NONE") textBox21.Text = "";
+            if (textBox21.Text == "NONE") Invoke((MethodInvoker)delegate { textBox21.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox21.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox21.Text = pms[0];
+                textchange.UpdateText(textBox21, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "通道B注册包数据查询成功！\r\n");
@@ -920,13 +920,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_REGDT3_cb(int cmdkind, string cmd)
         {
-            if (textBox28.Text == "NONE") textBox28.Text = "";
+            if (textBox28.Text == "NONE") Invoke((MethodInvoker)delegate { textBox28.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox28.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox28.Text = pms[0];
+                textchange.UpdateText(textBox28, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "通道C注册包数据查询成功！\r\n");
@@ -950,13 +950,13 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void chkbx_REGDT4_cb(int cmdkind, string cmd)
         {
-            if (textBox29.Text == "NONE") textBox29.Text = "";
+            if (textBox29.Text == "NONE") Invoke((MethodInvoker)delegate { textBox29.Text = ""; });
             string rcv_string = AT_Cmd_TX_RX(cmdkind, cmd, textBox29.Text, 2000).rx;
             if (rcv_string[0] == 0 || rcv_string.IndexOf("ERR") >= 0) return;
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                textBox29.Text = pms[0];
+                textchange.UpdateText(textBox29, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "通道D注册包数据查询成功！\r\n");
@@ -993,8 +993,8 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox42.Text = pms[0];
-                    comboBox43.Text = pms[1];
+                    textchange.UpdateText(comboBox42, pms[0]);
+                    textchange.UpdateText(comboBox43, pms[1]);
                     if (rcv_string.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "AT指令回显和密码开关查询成功！\r\n");
@@ -1025,7 +1025,8 @@ namespace AS81_DTU_debugger
                 // The queried password goes into both textBox4 and textBox54, while only textBox4
                 // is sent on a set. The two boxes hold the same text only after a successful
                 // query.
-                textBox54.Text = textBox4.Text = pms[0];
+                textchange.UpdateText(textBox54, pms[0]);
+                textchange.UpdateText(textBox4, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "AT指令密码查询成功！\r\n");
@@ -1053,7 +1054,7 @@ namespace AS81_DTU_debugger
             if (cmdkind == 1)
             {
                 List<string> pms = get_str_pms(rcv_string);
-                comboBox45.Text = pms[0];
+                textchange.UpdateText(comboBox45, pms[0]);
                 if (rcv_string.IndexOf("OK") >= 0)
                 {
                     textchange.AppendText(textBox1, "协议传输密码开关查询成功！\r\n");

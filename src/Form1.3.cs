@@ -48,6 +48,11 @@ namespace AS81_DTU_debugger
         /// Timer of the timed send (checkBox57); serialport1_TxBytes paces with its own timer.
         /// </summary>
         System.Timers.Timer txTimer = new System.Timers.Timer();
+        /// <summary>
+        /// Held by a send of serialport1_TxBytes from its first byte until it is done, so two sends
+        /// never interleave their bytes.
+        /// </summary>
+        readonly object txLock = new object();
 
         /// <summary>
         /// Current backgrounds of the four selector labels. The click handlers set the chosen one
@@ -244,27 +249,30 @@ namespace AS81_DTU_debugger
                     }
                 };
 
-                // The first byte goes out about 1 ms after the thread starts; later ticks use the
-                // pace value.
-                txTimer.Interval = 1;
-                txTimer.Start();
-
-                // Polls uart_tx_done once per pace interval for at most uart_tx_timeout /
-                // uart_tx_time_pace rounds. For example, a 1000 ms timeout with a 10 ms pace gives
-                // up to 100 checks.
-                for (timer = 0;timer < at_uart.uart_tx_timeout / at_uart.uart_tx_time_pace;timer += 1)
+                lock (txLock)
                 {
-                    Thread.Sleep(at_uart.uart_tx_time_pace);
-                    if (at_uart.uart_tx_done == true)
-                    {
-                        at_uart.uart_tx_done = false;
-                        break;
-                    }
-                }
+                    // The first byte goes out about 1 ms after the lock is taken; later ticks use
+                    // the pace value.
+                    txTimer.Interval = 1;
+                    txTimer.Start();
 
-                // Also cleared after a timeout, so a late done flag from this send cannot end the
-                // next send's wait early.
-                at_uart.uart_tx_done = false;
+                    // Polls uart_tx_done once per pace interval for at most uart_tx_timeout /
+                    // uart_tx_time_pace rounds. For example, a 1000 ms timeout with a 10 ms pace
+                    // gives up to 100 checks.
+                    for (timer = 0;timer < at_uart.uart_tx_timeout / at_uart.uart_tx_time_pace;timer += 1)
+                    {
+                        Thread.Sleep(at_uart.uart_tx_time_pace);
+                        if (at_uart.uart_tx_done == true)
+                        {
+                            at_uart.uart_tx_done = false;
+                            break;
+                        }
+                    }
+
+                    // Also cleared after a timeout, so a late done flag from this send cannot end
+                    // the next send's wait early.
+                    at_uart.uart_tx_done = false;
+                }
                 // The echo decodes the span as GB2312, whatever encoding was used to build byts.
                 textchange.AppendText(textBox3, Encoding.GetEncoding("gb2312").GetString(byts, start, count));
             });
@@ -691,7 +699,7 @@ namespace AS81_DTU_debugger
             {
                 pms = get_str_pms(rxstr);
                 // pms[0] is read unchecked, so the reply must carry at least one parameter.
-                textBox13.Text = pms[0];
+                textchange.UpdateText(textBox13, pms[0]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "协议传输密码查询成功！" + "\r\n");
             }
@@ -772,7 +780,7 @@ namespace AS81_DTU_debugger
             }
         }
         /// <summary>
-        /// Runs env.bx on a background thread, which does not keep the process alive. It then spins
+        /// Runs env.bx on a background thread, which does not keep the process alive. It then waits
         /// on the calling thread until env.Atrx.end turns true, with no timeout.
         /// </summary>
         public void chkbx_AT_cb(int cmdkind, string cmd)
@@ -793,7 +801,7 @@ namespace AS81_DTU_debugger
             thread.Start();
 
 
-            while (!env.Atrx.end) ;
+            while (!env.Atrx.end) Thread.Sleep(1);
             return;
         }
         private void chkbx_CSQ_cb(int cmdkind, string cmd)
@@ -828,7 +836,7 @@ namespace AS81_DTU_debugger
             if (cmdkind == 1)
             {
                 pms = get_str_pms(rxstr);
-                comboBox6.Text = pms[0];
+                textchange.UpdateText(comboBox6, pms[0]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "工作模式查询成功！" + "\r\n");
             }
@@ -859,10 +867,10 @@ namespace AS81_DTU_debugger
                     textchange.AppendText(textBox1, "网络控制参数设置失败！" + "\r\n");
                     return;
                 }
-                textBox11.Text = pms[0];
-                textBox5.Text = pms[1];
-                textBox45.Text = pms[2];
-                textBox46.Text = pms[3];
+                textchange.UpdateText(textBox11, pms[0]);
+                textchange.UpdateText(textBox5, pms[1]);
+                textchange.UpdateText(textBox45, pms[2]);
+                textchange.UpdateText(textBox46, pms[3]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "网络控制参数查询成功！" + "\r\n");
             }
@@ -890,11 +898,11 @@ namespace AS81_DTU_debugger
                     textchange.AppendText(textBox1, "数据包参数设置失败！" + "\r\n");
                     return;
                 }
-                textBox49.Text = pms[0];
-                textBox48.Text = pms[1];
-                textBox47.Text = pms[2];
-                comboBox44.Text = pms[3];
-                textBox51.Text = pms[4];
+                textchange.UpdateText(textBox49, pms[0]);
+                textchange.UpdateText(textBox48, pms[1]);
+                textchange.UpdateText(textBox47, pms[2]);
+                textchange.UpdateText(comboBox44, pms[3]);
+                textchange.UpdateText(textBox51, pms[4]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "数据包参数查询成功！" + "\r\n");
             }
@@ -916,7 +924,7 @@ namespace AS81_DTU_debugger
             if (cmdkind == 1)
             {
                 pms = get_str_pms(rxstr);
-                comboBox5.Text = pms[0];
+                textchange.UpdateText(comboBox5, pms[0]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "MODBUS协议转换开关查询成功！" + "\r\n");
             }
@@ -944,8 +952,8 @@ namespace AS81_DTU_debugger
                     textchange.AppendText(textBox1, "加密传输参数设置失败！" + "\r\n");
                     return;
                 }
-                comboBox41.Text = pms[0];
-                textBox53.Text = pms[1];
+                textchange.UpdateText(comboBox41, pms[0]);
+                textchange.UpdateText(textBox53, pms[1]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "加密传输参数查询成功！" + "\r\n");
             }
@@ -973,8 +981,8 @@ namespace AS81_DTU_debugger
                     textchange.AppendText(textBox1, "流量统计参数设置失败！" + "\r\n");
                     return;
                 }
-                textBox50.Text = pms[0];
-                textBox6.Text = pms[1];
+                textchange.UpdateText(textBox50, pms[0]);
+                textchange.UpdateText(textBox6, pms[1]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "流量统计参数查询成功！" + "\r\n");
             }
@@ -1006,9 +1014,9 @@ namespace AS81_DTU_debugger
                     textchange.AppendText(textBox1, "基站定位失败！" + "\r\n");
                     return;
                 }
-                label21.Text = "经度：" + pms[0];
-                label22.Text = "纬度：" + pms[1];
-                label23.Text = "海拔：" + pms[2];
+                textchange.UpdateText(label21, "经度：" + pms[0]);
+                textchange.UpdateText(label22, "纬度：" + pms[1]);
+                textchange.UpdateText(label23, "海拔：" + pms[2]);
                 textchange.AppendText(textBox1, "基站定位成功！" + "\r\n");
             }
             else
@@ -1053,7 +1061,7 @@ namespace AS81_DTU_debugger
             if (cmdkind == 1)
             {
                 pms = get_str_pms(rxstr);
-                comboBox49.Text = pms[0];
+                textchange.UpdateText(comboBox49, pms[0]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "调试信息输出端口查询成功！" + "\r\n");
             }
@@ -1075,7 +1083,7 @@ namespace AS81_DTU_debugger
             if (cmdkind == 1)
             {
                 pms = get_str_pms(rxstr);
-                comboBox50.Text = pms[0];
+                textchange.UpdateText(comboBox50, pms[0]);
                 if (rxstr.IndexOf("OK") >= 0)
                     textchange.AppendText(textBox1, "协议传输开关查询成功！" + "\r\n");
             }

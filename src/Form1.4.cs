@@ -209,9 +209,10 @@ namespace AS81_DTU_debugger
                 {
                     try
                     {
-                        // Empty or non-numeric text lands in the catch, which unchecks the box
-                        // before any timer change.
+                        // Empty or non-numeric text, or an interval of 0 or less, lands in the
+                        // catch, which unchecks the box before the timer is started.
                         timv = Convert.ToInt32(textBox14.Text);
+                        txTimer.Interval = timv;
                     }
                     catch
                     {
@@ -221,7 +222,6 @@ namespace AS81_DTU_debugger
                         checkBox57.CheckedChanged += new EventHandler(checkBox57_CheckedChanged);
                         return;
                     }
-                    txTimer.Interval = timv;
                     txTimer.Enabled = true;
                     txTimer.AutoReset = true;
                     txTimer.Start();
@@ -413,8 +413,8 @@ namespace AS81_DTU_debugger
         {
             byte[] buf = new byte[1000];
             int len = 0;
-            // Any empty or non-numeric field raises in Convert.ToInt32, and the empty catch then
-            // sends nothing.
+            // Any empty or non-numeric field raises in Convert.ToInt32, and the catch then sends
+            // nothing and says so.
             try
             {
                 DataHandle data = new DataHandle();
@@ -438,6 +438,7 @@ namespace AS81_DTU_debugger
             }
             catch
             {
+                messagebox_show("数据发送失败！");
             }
         }
 
@@ -459,7 +460,7 @@ namespace AS81_DTU_debugger
                 buf[len++] = (byte)(reg_value & 0xFF);
                 // The byte from textBox59 is sent as typed and is not counted from the hex data.
                 // The 1000-byte buffer holds 7 header bytes, the data and 2 CRC bytes. Going past
-                // it raises, and the catch then drops the whole frame without a message.
+                // it raises, and the catch then drops the whole frame and says so.
                 buf[len++] = (byte)(Convert.ToInt32(this.textBox59.Text));
                 if (data.DetectHex(this.textBox64.Text,true) == false)
                 {
@@ -487,6 +488,7 @@ namespace AS81_DTU_debugger
             }
             catch
             {
+                messagebox_show("数据发送失败！");
             }
         }
 

@@ -155,7 +155,7 @@ namespace AS81_DTU_debugger
                 checkBox4.Checked = false;
                 checkBox4.CheckedChanged += this.checkBox4_CheckedChanged;
             }
-            else if (textBox55.Text.Length > 24 || textBox55.Text.Length < 21)
+            else if (textBox55.Text.Length > 24 || textBox55.Text.Length < 22)
             {
                 messagebox_show("协议传输密码必须为8位十六进制数！");
                 checkBox4.CheckedChanged -= this.checkBox4_CheckedChanged;
@@ -204,9 +204,9 @@ namespace AS81_DTU_debugger
             head[i++] = head[i++] = head[i++] = 0x55;
             head[i++] = 0xDD;
 
-            // Password bytes go into the frame only when checkBox52 is checked; otherwise bytes
+            // Password bytes go into the frame only when checkBox4 is checked; otherwise bytes
             // 4–11 are zero. hexpwd is filled by checkBox4_CheckedChanged.
-            if (checkBox52.Checked)
+            if (checkBox4.Checked)
             {
                 for (j = 0; j < 8; j++)
                 {
@@ -1073,7 +1073,7 @@ namespace AS81_DTU_debugger
             // Removes characters the parameter type does not allow: space to '~' for "ascii",
             // digits and uppercase A–F for "hex", digits only for "dec". The handler is detached
             // around each edit so setting Text does not recurse, and the caret is moved to the
-            // end.
+            // end. The index steps back after each removal, so the next character is checked too.
             for (int i = 0; i < textBox57.Text.Length; i++)
             {
                 if (type == "ascii")
@@ -1088,6 +1088,7 @@ namespace AS81_DTU_debugger
                         textBox57.TextChanged += this.textBox57_TextChanged;
                         textBox57.SelectionStart = textBox57.Text.Length;
                         max_length++;
+                        i--;
                     }
                 }
                 else if (type == "hex")
@@ -1102,6 +1103,7 @@ namespace AS81_DTU_debugger
                         textBox57.TextChanged += this.textBox57_TextChanged;
                         textBox57.SelectionStart = textBox57.Text.Length;
                         max_length++;
+                        i--;
                     }
                 }
                 else if (type == "dec")
@@ -1116,6 +1118,7 @@ namespace AS81_DTU_debugger
                         textBox57.TextChanged += this.textBox57_TextChanged;
                         textBox57.SelectionStart = textBox57.Text.Length;
                         max_length++;
+                        i--;
                     }
                 }
             }
@@ -1160,11 +1163,13 @@ namespace AS81_DTU_debugger
                     
                 }
 
-                // Values above 0xFFFFFFFF cannot be sent as the four-byte "dec" parameter.
+                // Values above 0xFFFFFFFF cannot be sent as the four-byte "dec" parameter. The
+                // digits past ten are taken off just before the caret, where they were typed or
+                // pasted.
                 if (cnt > 0x000000000FFFFFFFF) 
                 {
                     textBox57.TextChanged -= this.textBox57_TextChanged;
-                    textBox57.Text = textBox57.Text.Remove(textBox57.SelectionStart-1, textBox57.Text.Length - 10);
+                    textBox57.Text = textBox57.Text.Remove(textBox57.SelectionStart - (textBox57.Text.Length - 10), textBox57.Text.Length - 10);
                     textBox57.TextChanged += this.textBox57_TextChanged;
                     textBox57.SelectionStart = textBox57.Text.Length;
 

@@ -77,7 +77,7 @@ namespace AS81_DTU_debugger
 			try{pm.sbaud=ss=ls[0];pm.baud=Convert.ToInt32(ss);}catch{pm.baud=0;pm.sbaud="";}
 			try{pm.sdata=ss=ls[1];pm.data=Convert.ToInt32(ss);}catch{pm.data=0;pm.sdata="";}
 			try{pm.sstop=ss=ls[2];pm.stop=Convert.ToInt32(ss);}catch{pm.stop=0;pm.sstop="";}
-			try{pm.sparty=ls[3];}catch{pm.party=0;pm.sparty="";}
+			try{pm.sparty=ss=ls[3];pm.party=(int)Enum.Parse(typeof(Parity),ss,true);}catch{pm.party=0;pm.sparty="";}
 			return pm;
 		}
 		
@@ -175,9 +175,9 @@ namespace AS81_DTU_debugger
 		List<string> get_NET_APN_pm(string rx)
 		{
 			List<string> ls=new List<string>();
-			// Any reply that contains "ERR" anywhere gives an empty list, and the caller then
-			// falls back to defaults.
-			if(rx.IndexOf("ERR")>=0)return ls;
+			// Any reply that contains "ERR" anywhere, or has no "NET_APN: " label (no reply at
+			// all among them), gives an empty list, and the caller then falls back to defaults.
+			if(rx.IndexOf("ERR")>=0||rx.IndexOf("NET_APN: ")<0)return ls;
 			//无网络连接时会发回信息"+ERR=-1"，表示无网络连接异常。
 			//读取APN
 			int ind=rx.IndexOf("NET_APN: ")+9;
@@ -627,11 +627,11 @@ namespace AS81_DTU_debugger
 				if(mode!=2)
 				{sigOK=false;
 					if(int.TryParse(pconn.cretran.Text,out I))
-					{if(I>=1&&I<=10000)sigOK=true;}
+					{if(I>=0&&I<=10000)sigOK=true;}
 				}else{sigOK=true;}
 				if(sigOK==false)
 				{
-					string ls1="发送重试次数设置范围1-10000";
+					string ls1="发送重试次数设置范围0-10000";
 					messagebox_show(ls1);
 					this.Enabled=true;return;
 				}

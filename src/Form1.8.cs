@@ -184,8 +184,11 @@ namespace AS81_DTU_debugger
             // true.
             this.worker.WorkerReportsProgress = true;
             // The handler uses the captured step, not e.ProgressPercentage, so the 100 passed to
-            // ReportProgress does not decide the bar value.
-            this.worker.ProgressChanged += (object o, ProgressChangedEventArgs e) => {
+            // ReportProgress does not decide the bar value. It unsubscribes itself, so each call
+            // sets the bar once and handlers do not pile up on the worker.
+            ProgressChangedEventHandler barHandler = null;
+            barHandler = (object o, ProgressChangedEventArgs e) => {
+                this.worker.ProgressChanged -= barHandler;
                 // The bar may only be touched on its UI thread, so calls from other threads are
                 // marshalled with Invoke.
                 if (c.InvokeRequired)
@@ -205,6 +208,7 @@ namespace AS81_DTU_debugger
                     c.Refresh();
                 }
             };
+            this.worker.ProgressChanged += barHandler;
             this.worker.ReportProgress(100);
             
         }

@@ -204,12 +204,9 @@ namespace AS81_DTU_debugger
               return;
             }
             form.textchange.AppendText(form.textBox1, "关闭数据分隔符成功！\r\n");
-            string tranReply = form.AT_Cmd_TX_RX(1, "ETH_TRANP", "", 2000).rx;
-            List<string> tranParams = form.get_str_pms(tranReply.IndexOf("OK") >= 0 ? tranReply : "OFF,OFF,OFF,OFF\r\n\r\nOK\r\n");
             form.textchange.AppendText(form.textBox1, "\r\n关闭注册包...\r\n");
-            // Only the third field is forced to 0 here; the other three are sent back unchanged
-            // from the read, or from the OFF fallback when the read fails.
-            if (!form.AT_Cmd_TX_RX(2, "ETH_TRANP", tranParams[0] + "," + tranParams[1] + ",0," + tranParams[3], 2000).isok)
+            // Registration packets go off on all four channels.
+            if (!form.AT_Cmd_TX_RX(2, "ETH_RGEN", "OFF,OFF,OFF,OFF", 2000).isok)
             {
               form.textchange.AppendText(form.textBox1, "关闭注册包失败！\r\n");
               form.messagebox_show("关闭注册包失败！请排除故障再进行下一步操作！");

@@ -538,9 +538,10 @@ namespace AS81_DTU_debugger
             // alive when the form closes.
             t_at.IsBackground = true;
             t_at.Start();
-            // The calling thread spins here until the worker sets end. When this runs on the UI
-            // thread, the form does not repaint or handle input until the command finishes.
-            while (!_result.end) { }
+            // The calling thread waits here until the worker sets end, sleeping between checks.
+            // When this runs on the UI thread, the form does not repaint or handle input until
+            // the command finishes.
+            while (!_result.end) { Thread.Sleep(1); }
             AT_Busy = false;
             progressBar_update();
             // The struct is returned by value, so the caller gets a copy with the final rx, end
@@ -615,7 +616,7 @@ namespace AS81_DTU_debugger
                     );
                 t_at.IsBackground = true;
                 t_at.Start();
-                while (!Atrx.end) { }
+                while (!Atrx.end) { Thread.Sleep(1); }
             }
         }
         /// <summary>
@@ -659,7 +660,7 @@ namespace AS81_DTU_debugger
                     );
                 t_at.IsBackground = true;
                 t_at.Start();
-                while (!Atrx.end) { }
+                while (!Atrx.end) { Thread.Sleep(1); }
             }
             else
             {
@@ -691,7 +692,7 @@ namespace AS81_DTU_debugger
                     );
                 t_at.IsBackground = true;
                 t_at.Start();
-                while (!Atrx.end) { }
+                while (!Atrx.end) { Thread.Sleep(1); }
             }
         }
         /// <summary>
@@ -735,7 +736,7 @@ namespace AS81_DTU_debugger
                     );
                 t_at.IsBackground = true;
                 t_at.Start();
-                while (!Atrx.end) { }
+                while (!Atrx.end) { Thread.Sleep(1); }
             }
         }
         /// <summary>
@@ -807,10 +808,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox8.Text = rstring[0];
-                    comboBox7.Text = rstring[1];
-                    comboBox9.Text = rstring[2];
-                    comboBox10.Text = rstring[3];
+                    textchange.UpdateText(comboBox8, rstring[0]);
+                    textchange.UpdateText(comboBox7, rstring[1]);
+                    textchange.UpdateText(comboBox9, rstring[2]);
+                    textchange.UpdateText(comboBox10, rstring[3]);
                     // The fields are already written back before this check. "OK" only decides
                     // whether the success line is logged.
                     if (rx.IndexOf("OK") >= 0)
@@ -874,9 +875,9 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox11.Text = rstring[0];
-                    textBox15.Text = rstring[1];
-                    textBox17.Text = rstring[2];
+                    textchange.UpdateText(comboBox11, rstring[0]);
+                    textchange.UpdateText(textBox15, rstring[1]);
+                    textchange.UpdateText(textBox17, rstring[2]);
                     if (rx.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "APN参数查询成功！\r\n");
@@ -917,10 +918,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox25.Text = rstring[0];
-                    comboBox23.Text = rstring[1];
-                    comboBox24.Text = rstring[2];
-                    comboBox26.Text = rstring[3];
+                    textchange.UpdateText(comboBox25, rstring[0]);
+                    textchange.UpdateText(comboBox23, rstring[1]);
+                    textchange.UpdateText(comboBox24, rstring[2]);
+                    textchange.UpdateText(comboBox26, rstring[3]);
                     if (rx.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "通道开关查询成功！\r\n");
@@ -959,10 +960,10 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    comboBox15.Text = rstring[0];
-                    comboBox16.Text = rstring[1];
-                    comboBox17.Text = rstring[2];
-                    comboBox18.Text = rstring[3];
+                    textchange.UpdateText(comboBox15, rstring[0]);
+                    textchange.UpdateText(comboBox16, rstring[1]);
+                    textchange.UpdateText(comboBox17, rstring[2]);
+                    textchange.UpdateText(comboBox18, rstring[3]);
                     if (rx.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "通道连接方式查询成功！\r\n");
@@ -1001,8 +1002,8 @@ namespace AS81_DTU_debugger
                 }
                 else
                 {
-                    textBox7.Text = rstring[0];
-                    textBox32.Text = rstring[1];
+                    textchange.UpdateText(textBox7, rstring[0]);
+                    textchange.UpdateText(textBox32, rstring[1]);
                     if (rx.IndexOf("OK") >= 0)
                     {
                         textchange.AppendText(textBox1, "通道A连接IP地址和端口查询成功！\r\n");

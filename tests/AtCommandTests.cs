@@ -69,8 +69,17 @@ namespace DtuDebugger.Tests
             using (var rig = new Rig())
             {
                 Run(rig, "UT_RECOVERY3", "button9", "已恢复出厂设置！");
-                Run(rig, "NET_LOCATION", "button9", "");
-                rig.UntilText("label23", "50");
+                // as under a debugger: a control touched off its own thread throws
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Run(rig, "NET_LOCATION", "button9", "基站定位成功！");
+                    rig.UntilText("label23", "50");
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
                 Assert.Equal(new[] { "经度：116.397", "纬度：39.909", "海拔：50" }, new[] { "label21", "label22", "label23" }.Select(rig.Text));
 
                 rig.Wire();

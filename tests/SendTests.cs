@@ -58,6 +58,11 @@ namespace DtuDebugger.Tests
                 Tick(rig, "checkBox5", true);
                 Send(rig, "AB");
                 Assert.Equal("55 55 55 DD 00 00 00 00 00 00 00 00 08 00 02 00 41 42 00 00 02 69", rig.WireHex(600));
+                // the password box alone puts the password into bytes 4-11
+                Rig.Ui(() => rig.Get<TextBox>("textBox55").Text = "11 22 33 44 55 66 77 88");
+                Tick(rig, "checkBox4", true);
+                Send(rig, "AB");
+                Assert.Equal("55 55 55 DD 11 22 33 44 55 66 77 88 08 00 02 00 41 42 00 00 04 CD", rig.WireHex(600));
             }
         }
 
@@ -74,10 +79,20 @@ namespace DtuDebugger.Tests
                 Assert.InRange(sent, 3, 5);
                 Assert.Equal("", rig.WireHex(700));
 
-                Rig.Ui(() => rig.Get<TextBox>("textBox14").Text = "soon");
-                rig.Post(rig.Get<CheckBox>("checkBox57"));
-                Assert.Equal("请输入正确的发送间隔时间！", Rig.Message());
-                Assert.False(Rig.Ui(() => rig.Get<CheckBox>("checkBox57").Checked));
+                // sends that fall due before the last one is out wait for it
+                Rig.Ui(() => { rig.Get<TextBox>("textBox2").Text = "0123456789"; rig.Get<TextBox>("textBox14").Text = "5"; });
+                Tick(rig, "checkBox57", true);
+                Thread.Sleep(300);
+                Tick(rig, "checkBox57", false);
+                Assert.Matches("^(0123456789)+$", System.Text.Encoding.ASCII.GetString(rig.WireBytes(1000)));
+
+                foreach (string interval in new[] { "soon", "0" })
+                {
+                    Rig.Ui(() => rig.Get<TextBox>("textBox14").Text = interval);
+                    rig.Post(rig.Get<CheckBox>("checkBox57"));
+                    Assert.Equal("请输入正确的发送间隔时间！", Rig.Message());
+                    Assert.False(Rig.Ui(() => rig.Get<CheckBox>("checkBox57").Checked));
+                }
             }
         }
 
@@ -96,6 +111,13 @@ namespace DtuDebugger.Tests
                 Rig.Ui(() => rig.Get<TextBox>("textBox57").Text = "9600");
                 rig.Click("button15");
                 Assert.Equal("55 55 55 CC 00 00 00 00 00 00 00 00 07 00 02 01 00 00 25 80 00 00 02 7A", rig.WireHex());
+
+                // a pasted number too long for four bytes is cut back to ten digits
+                var value = rig.Get<TextBox>("textBox57");
+                Rig.Ui(() => value.Text = "");
+                value.BeginInvoke((MethodInvoker)(() => value.SelectedText = "123456789012"));
+                Assert.Equal("您的输入有误，输入的整数不能大于4294967295 ！", Rig.Message());
+                Assert.Equal("1234567890", rig.Text("textBox57"));
 
                 Rig.Ui(() => rig.Get<TextBox>("textBox56").Text = "12 34");
                 rig.Post("button19");

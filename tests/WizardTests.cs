@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -107,6 +110,7 @@ namespace DtuDebugger.Tests
             using (var rig = new Rig())
             {
                 rig.Dtu.Values["ETH_PKTP"][3] = "ON";
+                rig.Dtu.Values["ETH_RGEN"] = new[] { "ON", "ON", "OFF", "ON" }.ToList();
                 WalkToModePage(rig);
                 var mode = rig.PageControls(0).OfType<ComboBox>().Single();
                 string[][] expected = { new[] { "OFF", "OFF" }, new[] { "ON", "OFF" }, new[] { "OFF", "ON" } };
@@ -119,7 +123,34 @@ namespace DtuDebugger.Tests
                     Assert.Equal("NET", rig.Dtu.Values["UT_WKMODE"][0]);
                 }
                 Assert.Equal("OFF", rig.Dtu.Values["ETH_PKTP"][3]);
-                Assert.Equal(new[] { "10", "30", "0", "30" }, rig.Dtu.Values["ETH_TRANP"]);
+                Assert.Equal(new[] { "OFF", "OFF", "OFF", "OFF" }, rig.Dtu.Values["ETH_RGEN"]);
+                Assert.Equal(new[] { "10", "30", "3", "30" }, rig.Dtu.Values["ETH_TRANP"]);
+                // each progress step's handler leaves the worker once it has run
+                object worker = rig.Field("worker");
+                Assert.Null(worker.GetType().GetField("ProgressChanged", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(worker));
+            }
+        }
+
+        [Fact]
+        public void ApnPageWaitsQuietlyForASilentDeviceAndFallsBackToCmnet()
+        {
+            using (var rig = new Rig())
+            {
+                rig.Dtu.Values["NET_APN"] = new[] { "UNINET", "u1", "p1" }.ToList();
+                Step(rig, "下一步", "(1/10)");
+                Step(rig, "下一步", "(2/10)");
+                Step(rig, "下一步", "(3/10)");
+                TimeSpan cpu;
+                // the stand-in reads nothing while its log is held, so the APN query times out
+                lock (rig.Dtu.Reads)
+                {
+                    cpu = Process.GetCurrentProcess().TotalProcessorTime;
+                    Step(rig, "上一步", "(2/10)");
+                    cpu = Process.GetCurrentProcess().TotalProcessorTime - cpu;
+                }
+                Assert.InRange(cpu.TotalMilliseconds, 0, 1000);
+                Assert.Equal("CMNET", Rig.Ui(() => rig.Part<ComboBox>("pNET_APN", "cNET_APN").Text));
+                rig.UntilText("textBox3", "NET_APN: UNINET");
             }
         }
 
