@@ -166,7 +166,7 @@ namespace AS81_DTU_debugger
 			nextstep2.Height=30;
 			nextstep2.Location=new System.Drawing.Point(200,350);
 			nextstep2.Text="下一步";
-			nextstep2.Click+=new ad{cs=this,sender=sender}.UartNext_Click;
+			nextstep2.Click+=new UartStep{form=this,sender=sender}.Next_Click;
 			
 			this.tabControl2.TabPages[0].Controls.Add(nextstep2);
         }

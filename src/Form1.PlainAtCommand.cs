@@ -5,49 +5,40 @@ namespace AS81_DTU_debugger
   public partial class Form1 : Form
   {
     /// <summary>
-    /// The serial page's step: cs is the form, sender is forwarded to the APN page.
-    /// </summary>
-    private sealed partial class ad
-    {
-      public Form1 cs;
-      public object sender;
-    }
-
-    /// <summary>
-    /// The plain AT test of chkbx_AT_cb. bx runs on its own thread, sends the bare command with
+    /// The plain AT test of chkbx_AT_cb. Run runs on its own thread, sends the bare command with
     /// CRLF (behind the password prefix when checkBox3 is ticked), waits for the reply, keeps it
     /// in Atrx and then sets Atrx.end.
     /// </summary>
-    private sealed class n
+    private sealed class PlainAtCommand
     {
       public int cmdkind;
       public string cmd;
-      public Form1 bw;
+      public Form1 form;
       public AT_RxType Atrx;
 
-      public void bx()
+      public void Run()
       {
         // Like AT_Cmd_TX_RX, a call made while another command is in flight sends nothing.
-        if (bw.AT_Busy)
+        if (form.AT_Busy)
         {
           Atrx.rx = "\0";
           Atrx.end = true;
           return;
         }
-        bw.AT_Busy = true;
+        form.AT_Busy = true;
         string Atstring = cmd + "\r\n";
-        if (bw.checkBox3.Checked)
+        if (form.checkBox3.Checked)
         {
-          Atstring = bw.textBox54.Text + Atstring;
+          Atstring = form.textBox54.Text + Atstring;
         }
-        bw.textchange.AppendText(bw.textBox3, "\r\n>>>>>>>>>>>>>>>>>AT:");
-        bw.textchange.AppendText(bw.textBox3, Atstring);
-        bw.AT_rx_clear();
-        bw.serialPort1.Write(Atstring);
-        bw.AT_check_delay(2000);
-        Atrx.rx = bw.AT_rx_reply();
+        form.textchange.AppendText(form.textBox3, "\r\n>>>>>>>>>>>>>>>>>AT:");
+        form.textchange.AppendText(form.textBox3, Atstring);
+        form.AT_rx_clear();
+        form.serialPort1.Write(Atstring);
+        form.AT_check_delay(2000);
+        Atrx.rx = form.AT_rx_reply();
         Atrx.isok = Atrx.rx.IndexOf("OK") >= 0;
-        bw.AT_Busy = false;
+        form.AT_Busy = false;
         Atrx.end = true;
       }
     }

@@ -780,28 +780,28 @@ namespace AS81_DTU_debugger
             }
         }
         /// <summary>
-        /// Runs env.bx on a background thread, which does not keep the process alive. It then waits
-        /// on the calling thread until env.Atrx.end turns true, with no timeout.
+        /// Runs command.Run on a background thread, which does not keep the process alive. It then
+        /// waits on the calling thread until command.Atrx.end turns true, with no timeout.
         /// </summary>
         public void chkbx_AT_cb(int cmdkind, string cmd)
         {
 
-            n env = new n();
-            env.cmdkind = cmdkind;
-            env.cmd = cmd;
-            env.bw = this;
-            env.Atrx.isok = false;
-            env.Atrx.end = false;
-            env.Atrx.rx = "";
+            PlainAtCommand command = new PlainAtCommand();
+            command.cmdkind = cmdkind;
+            command.cmd = cmd;
+            command.form = this;
+            command.Atrx.isok = false;
+            command.Atrx.end = false;
+            command.Atrx.rx = "";
             Thread thread;
 
 
-            thread = new Thread(env.bx);
+            thread = new Thread(command.Run);
             thread.IsBackground = true;
             thread.Start();
 
 
-            while (!env.Atrx.end) Thread.Sleep(1);
+            while (!command.Atrx.end) Thread.Sleep(1);
             return;
         }
         private void chkbx_CSQ_cb(int cmdkind, string cmd)

@@ -10,38 +10,43 @@ namespace AS81_DTU_debugger
 {
   public partial class Form1 : Form
   {
-    private sealed partial class ad
+    /// <summary>
+    /// Holds the form and the sender for the serial page. Sender is forwarded unchanged to the APN
+    /// page.
+    /// </summary>
+    private sealed class UartStep
     {
+      public Form1 form;
+      public object sender;
+
       /// <summary>
       /// Each field in the UART parameter is taken as typed and joined with commas. The device
       /// reply is the only check on its values.
       /// </summary>
-      public void UartNext_Click(object source, EventArgs e)
+      public void Next_Click(object source, EventArgs e)
       {
-        cs.Enabled = false;
-        cs.Enabled = true;
-        cs.Enabled = false;
-        if (cs.AT_Busy)
+        form.Enabled = false;
+        if (form.AT_Busy)
         {
-          cs.Enabled = true;
+          form.Enabled = true;
         }
         else
         {
-          cs.progressBar_init(1);
-          cs.textchange.AppendText(cs.textBox1, "\r\n设置串口参数...\r\n");
-          if (!cs.AT_Cmd_TX_RX(2, "UART", cs.put.cbaud[0].Text + "," + cs.put.cbaud[1].Text + "," + cs.put.cbaud[2].Text + "," + cs.put.cbaud[3].Text, 2000).isok)
+          form.progressBar_init(1);
+          form.textchange.AppendText(form.textBox1, "\r\n设置串口参数...\r\n");
+          if (!form.AT_Cmd_TX_RX(2, "UART", form.put.cbaud[0].Text + "," + form.put.cbaud[1].Text + "," + form.put.cbaud[2].Text + "," + form.put.cbaud[3].Text, 2000).isok)
           {
-            cs.textchange.AppendText(cs.textBox1, "串口参数设置失败！\r\n");
-            cs.messagebox_show("串口参数设置失败！请排除故障再进行下一步操作！");
-            cs.Enabled = true;
+            form.textchange.AppendText(form.textBox1, "串口参数设置失败！\r\n");
+            form.messagebox_show("串口参数设置失败！请排除故障再进行下一步操作！");
+            form.Enabled = true;
           }
           else
           {
             // The page counter advances only after the device accepts the setting, before the next
             // page is built.
-            cs.netcfgpage++;
-            cs.NET_APN_cfg_step(sender, new EventArgs());
-            cs.Enabled = true;
+            form.netcfgpage++;
+            form.NET_APN_cfg_step(sender, new EventArgs());
+            form.Enabled = true;
           }
         }
       }
