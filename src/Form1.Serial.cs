@@ -21,7 +21,7 @@ namespace AS81_DTU_debugger
         /// the done and timeout flags that the timer and send threads set and poll.
         /// </summary>
         public Form1.uartType at_uart;
-        private threadQueue AT_threads = new threadQueue();
+        private Queue<Thread> AT_threads = new Queue<Thread>();
         private bool AT_Busy = false;
 
         private atCBCollection _at_cbs = new atCBCollection();
