@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using AS81_debugger;
-using AS81_DTU_debugger.Properties;
 using System.Net.NetworkInformation;
 
 namespace AS81_DTU_debugger
