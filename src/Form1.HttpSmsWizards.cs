@@ -12,8 +12,6 @@ namespace AS81_DTU_debugger
 	{
         private List<string> getAdminList(ComboBox box)
         {
-            ControlUpdate a;
-            a = new ControlUpdate();
             // The form stays disabled during the AT exchange so no other command can be started,
             // and every return path re-enables it.
             this.Enabled = false;
@@ -122,9 +120,6 @@ namespace AS81_DTU_debugger
         /// </summary>
         void finish_cfg_step(object sender, EventArgs e)
         {
-            ControlUpdate controlup;
-
-            controlup = new ControlUpdate();
             this.Enabled = false;
             // An exchange already in progress makes this click a no-op. The form is re-enabled
             // before returning.
@@ -295,9 +290,6 @@ namespace AS81_DTU_debugger
         }
         void finish_http_cfg(httppmType sender)
         {
-            ControlUpdate controlup;
-
-            controlup = new ControlUpdate();
             this.Enabled = false;
             textchange.AppendText(this.textBox1, "\r\n设置HTTPD参数...\r\n");
             // Each setting failure below is only logged. Parameters are saved even if some of them
@@ -395,9 +387,6 @@ namespace AS81_DTU_debugger
         }
         void finish_sms_cfg(object sender, EventArgs e)
         {
-            ControlUpdate controlup;
-
-            controlup = new ControlUpdate();
             this.Enabled = false;
             textchange.AppendText(this.textBox1, "\r\n保存参数...\r\n");
             // A work-mode failure is only logged, and the save still runs.

@@ -17,14 +17,12 @@ namespace AS81_DTU_debugger
         {
             int i = 0;
             comboBox1.Items.Clear();
-            string s;
             //获取所有串口的名字  
             string[] ports = SerialPort.GetPortNames();
             foreach (string port in ports)
             {
-                s = port;
                 //往下拉列表里面添加串口  
-                comboBox1.Items.Add(s);
+                comboBox1.Items.Add(port);
             }
             // With no serial ports the list stays empty and Items[0] would throw, so the port box
             // is left blank.

@@ -123,7 +123,6 @@ namespace AS81_DTU_debugger
 			{
 				label_Add(10,50,150+30*I,true,0,0,ts[I],this.tabControl2.TabPages[0]);
 				tcb[I] = new System.Windows.Forms.ComboBox();
-				put.cbaud[I] = new System.Windows.Forms.ComboBox();
 				tcb[I].AllowDrop = false;
 				tcb[I].Location = new System.Drawing.Point(150,150+30*I);
 				tcb[I].Width = 150;
@@ -388,7 +387,6 @@ namespace AS81_DTU_debugger
 			// Going back writes nothing. The previous page re-queries the device, so edits on this
 			// page are lost.
 			nextstep1.Click+=delegate(object s,EventArgs a){
-				ControlUpdate tupu2=new ControlUpdate();//跨线程的控件设置
 				this.Enabled=false;
 				if(AT_Busy){this.Enabled=true;return;}
 				netcfgpage--;NET_APN_cfg_step(0,new EventArgs());
@@ -401,7 +399,6 @@ namespace AS81_DTU_debugger
 			nextstep2.Location=new System.Drawing.Point(200,pos);
 			nextstep2.Text="下一步";
 			nextstep2.Click+=delegate(object s,EventArgs a){
-				ControlUpdate tupu=new ControlUpdate();//跨线程的控件设置
 				// The whole form is disabled while AT commands run. Every exit path below must set
 				// Enabled back to true, or the form stays locked.
 				this.Enabled=false;
@@ -412,31 +409,25 @@ namespace AS81_DTU_debugger
 				textchange.AppendText(textBox1,"\r\n设置通道参数...\r\n");
 
 				// Queries pass 1 as the first argument and writes pass 2.
-				int line = 0;line = 2;
 				// The writes run in a fixed order and stop at the first one that fails. Any
 				// earlier writes stay applied on the device, and the wizard stays on this page.
-				if(!AT_Cmd_TX_RX(line,"ETH_CHEN",sock.conoff[0].Text+","+sock.conoff[1].Text+","+sock.conoff[2].Text+","+sock.conoff[3].Text, 2000).isok)//通道开关设置
+				if(!AT_Cmd_TX_RX(2,"ETH_CHEN",sock.conoff[0].Text+","+sock.conoff[1].Text+","+sock.conoff[2].Text+","+sock.conoff[3].Text, 2000).isok)//通道开关设置
 				{textchange.AppendText(textBox1,"通道开关设置失败！\r\n");messagebox_show("通道开关设置失败！请排除故障再进行下一步操作！");
 					this.Enabled=true;return;}
-				line = 2;
-				if(!AT_Cmd_TX_RX(line,"ETH_CHTP",sock.cswtu[0].Text+","+sock.cswtu[1].Text+","+sock.cswtu[2].Text+","+sock.cswtu[3].Text, 2000).isok)//通道连接方式TCP还是UDP设置
+				if(!AT_Cmd_TX_RX(2,"ETH_CHTP",sock.cswtu[0].Text+","+sock.cswtu[1].Text+","+sock.cswtu[2].Text+","+sock.cswtu[3].Text, 2000).isok)//通道连接方式TCP还是UDP设置
 				{textchange.AppendText(textBox1,"连接方式设置失败！\r\n");messagebox_show("连接方式设置失败！请排除故障再进行下一步操作！");
 					this.Enabled=true;return;}
 				
-				line = 2;
-				if(!AT_Cmd_TX_RX(line,"ETH_CH1IP",sock.cip[0].Text+","+sock.ccom[0].Text, 2000).isok)//通道端口和IP地址设置
+				if(!AT_Cmd_TX_RX(2,"ETH_CH1IP",sock.cip[0].Text+","+sock.ccom[0].Text, 2000).isok)//通道端口和IP地址设置
 				{textchange.AppendText(textBox1,"通道A端口或IP地址设置失败！\r\n");messagebox_show("通道A端口或IP地址设置失败！请排除故障再进行下一步操作！");
 					this.Enabled=true;return;}
-				line = 2;
-				if(!AT_Cmd_TX_RX(line,"ETH_CH2IP",sock.cip[1].Text+","+sock.ccom[1].Text, 2000).isok)//通道端口和IP地址设置
+				if(!AT_Cmd_TX_RX(2,"ETH_CH2IP",sock.cip[1].Text+","+sock.ccom[1].Text, 2000).isok)//通道端口和IP地址设置
 				{textchange.AppendText(textBox1,"通道B端口或IP地址设置失败！\r\n");messagebox_show("通道B端口或IP地址设置失败！请排除故障再进行下一步操作！");
 					this.Enabled=true;return;}
-				line = 2;
-				if(!AT_Cmd_TX_RX(line,"ETH_CH3IP",sock.cip[2].Text+","+sock.ccom[2].Text, 2000).isok)//通道端口和IP地址设置
+				if(!AT_Cmd_TX_RX(2,"ETH_CH3IP",sock.cip[2].Text+","+sock.ccom[2].Text, 2000).isok)//通道端口和IP地址设置
 				{textchange.AppendText(textBox1,"通道C端口或IP地址设置失败！\r\n");messagebox_show("通道C端口或IP地址设置失败！请排除故障再进行下一步操作！");
 					this.Enabled=true;return;}
-				line = 2;
-				if(!AT_Cmd_TX_RX(line,"ETH_CH4IP",sock.cip[3].Text+","+sock.ccom[3].Text, 2000).isok)//通道端口和IP地址设置
+				if(!AT_Cmd_TX_RX(2,"ETH_CH4IP",sock.cip[3].Text+","+sock.ccom[3].Text, 2000).isok)//通道端口和IP地址设置
 				{textchange.AppendText(textBox1,"通道D端口或IP地址设置失败！\r\n");messagebox_show("通道D端口或IP地址设置失败！请排除故障再进行下一步操作！");
 					this.Enabled=true;return;}
 
@@ -482,7 +473,6 @@ namespace AS81_DTU_debugger
 			nextstep1.Location=new System.Drawing.Point(40,350);
 			nextstep1.Text="上一步";
 			nextstep1.Click+=delegate(object s,EventArgs a){
-				ControlUpdate tupu2=new ControlUpdate();//跨线程的控件设置
 				this.Enabled=false;
 				if(AT_Busy){this.Enabled=true;return;}
 				netcfgpage--;sockpm_cfg_step(0,new EventArgs());
@@ -583,7 +573,6 @@ namespace AS81_DTU_debugger
 			nextstep1.Location=new System.Drawing.Point(50,350);
 			nextstep1.Text="上一步";
 			nextstep1.Click+=delegate(object s,EventArgs a){
-				ControlUpdate tupu2=new ControlUpdate();//跨线程的控件设置
 				this.Enabled=false;
 				if(AT_Busy){this.Enabled=true;return;}
 				netcfgpage--;mode_cfg_step(sock);
@@ -596,7 +585,6 @@ namespace AS81_DTU_debugger
 			nextstep2.Location=new System.Drawing.Point(200,350);
 			nextstep2.Text="下一步";
 			nextstep2.Click+=delegate(object s,EventArgs a){
-				ControlUpdate tupu=new ControlUpdate();//跨线程的控件设置
 				this.Enabled=false;
 
 				//验证参数
@@ -648,7 +636,6 @@ namespace AS81_DTU_debugger
 				progressBar_init(6);
 				textchange.AppendText(textBox1,"\r\n设置网络连接和传输控制参数...\r\n");
 				
-				int line = 0;line = 2;
 				string ETH_TRANP_para=pconn.ccsq.Text+",";
 				ETH_TRANP_para+=pconn.creconntim.Text+",";
 				// In mode 2 (the third entry on the transfer-mode page, modbus conversion) the
@@ -658,7 +645,7 @@ namespace AS81_DTU_debugger
 				// The trailing ",0" fills the extend field, which the code comment says must
 				// always be sent.
 				ETH_TRANP_para+=(pconn.couttim.Text+",0");//通道连接和传输参数extend不能少
-				if(!AT_Cmd_TX_RX(line,"ETH_TRANP",ETH_TRANP_para, 2000).isok)//连接和传输控制参数设置
+				if(!AT_Cmd_TX_RX(2,"ETH_TRANP",ETH_TRANP_para, 2000).isok)//连接和传输控制参数设置
 				{textchange.AppendText(textBox1,"连接和传输控制参数设置失败！\r\n");messagebox_show("连接和传输控制参数设置失败！请排除故障再进行下一步操作！");
 					this.Enabled=true;return;
 				}

@@ -11,7 +11,7 @@ namespace AS81_DTU_debugger
         private void pakpm_cfg_step(int mode, sockType sock)
         {
             int y = 10;
-            List<string> pm = new List<string>();
+            List<string> pm;
 
 
             string disp1;
@@ -65,7 +65,6 @@ namespace AS81_DTU_debugger
                 if (i < 3)
                 {
                     TextBox tb_pam = new TextBox();
-                    ppak.cpk[i] = new TextBox();
 
                     ppak.cpk[i] = tb_pam;
                     tb_pam.Text = pm[i];
@@ -135,8 +134,8 @@ namespace AS81_DTU_debugger
         private void heartpm_cfg_step(int mode, sockType sock)
         {
             int y = 10;
-            List<string> en = new List<string>();
-            List<string> tim = new List<string>();
+            List<string> en;
+            List<string> tim;
             List<string>[] dt = new List<string>[4];
             string disp;
             int i;
@@ -211,7 +210,6 @@ namespace AS81_DTU_debugger
                 // channel D sits at 235 and 255.
                 string ss = ((char)('A' + i)).ToString();
                 cb_en[i] = new ComboBox();
-                phrt.en[i] = new ComboBox();
                 label_Add(10, 10 + 75 * i, y + 5, true, 0, 0, ss, tabControl2.TabPages[0]);
                 cb_en[i].Location = new Point(30 + 75 * i, y);
                 cb_en[i].Width = 50;
@@ -234,7 +232,6 @@ namespace AS81_DTU_debugger
             {
                 string ss = ((char)('A' + i)).ToString();
                 tb_tim[i] = new TextBox();
-                phrt.tim[i] = new TextBox();
                 label_Add(10, 10 + 75 * i, y + 5, true, 0, 0, ss, tabControl2.TabPages[0]);
                 tb_tim[i].Location = new Point(30 + 75 * i, y);
                 tb_tim[i].Width = 50;
@@ -248,7 +245,6 @@ namespace AS81_DTU_debugger
             for (i = 0; i < 4; i++)
             {
                 TextBox tb_dt = new TextBox();
-                phrt.data[i] = new TextBox();
                 label_Add(10, 10, y, true, 0, 0, ((char)('A' + i)).ToString() + "通道心跳包数据", tabControl2.TabPages[0]);
                 y += 20;
                 tb_dt.Width = 300;
@@ -363,7 +359,6 @@ namespace AS81_DTU_debugger
             {
                 string ss = ((char)('A' + i)).ToString();
                 cb_en[i] = new ComboBox();
-                preg.en[i] = new ComboBox();
                 
                 label_Add(10, 10 + 75 * i, y + 5, true, 0, 0, ss, tabControl2.TabPages[0]);
                 cb_en[i].Location = new Point(30 + 75 * i, y);
@@ -390,7 +385,6 @@ namespace AS81_DTU_debugger
             {
                 string ss = ((char)('A' + i)).ToString();
                 cb_md[i] = new ComboBox();
-                preg.mode[i] = new ComboBox();
                 label_Add(10, 10 + 75 * i, y + 5, true, 0, 0, ss, tabControl2.TabPages[0]);
                 cb_md[i].Location = new Point(30 + 75 * i, y);
                 cb_md[i].Width = 50;
@@ -410,7 +404,6 @@ namespace AS81_DTU_debugger
             for (i = 0; i < 4; i++)
             {
                 TextBox tb_dt = new TextBox();
-                preg.data[i] = new TextBox();
                 label_Add(10, 10, y, true, 0, 0, ((char)('A' + i)).ToString() + "通道注册包数据", tabControl2.TabPages[0]);
                 y += 20;
                 tb_dt.Width = 300;
@@ -537,7 +530,6 @@ namespace AS81_DTU_debugger
             {
                 string ss = ((char)('A' + i)).ToString();
                 cb_en[i] = new ComboBox();
-                pshortconn.en[i] = new ComboBox();
                 label_Add(10, 10 + 75 * i, y + 5, true, 0, 0, ss, tabControl2.TabPages[0]);
                 cb_en[i].Location = new Point(30 + 75 * i, y);
                 cb_en[i].Width = 50;
@@ -558,7 +550,6 @@ namespace AS81_DTU_debugger
             {
                 string ss = ((char)('A' + i)).ToString();
                 cb_wmode[i] = new ComboBox();
-                pshortconn.wmode[i] = new ComboBox();
                 label_Add(10, 10 + 75 * i, y + 5, true, 0, 0, ss, tabControl2.TabPages[0]);
                 cb_wmode[i].Location = new Point(30 + 75 * i, y);
                 cb_wmode[i].Width = 50;
@@ -576,7 +567,6 @@ namespace AS81_DTU_debugger
             for (i = 0; i < 4; i++)
             {
                 TextBox tb_key = new TextBox();
-                pshortconn.key[i] = new TextBox();
                 label_Add(10, 10, y, true, 0, 0, ((char)('A' + i)).ToString() + "通道唤醒密钥", tabControl2.TabPages[0]);
                 y += 20;
                 tb_key.Width = 300;
@@ -597,7 +587,6 @@ namespace AS81_DTU_debugger
             {
                 string ss = ((char)('A' + i)).ToString();
                 tb_sckexittim[i] = new TextBox();
-                pshortconn.tim[i] = new TextBox();
                 label_Add(10, 10 + 75 * i, y + 5, true, 0, 0, ss, tabControl2.TabPages[0]);
                 tb_sckexittim[i].Location = new Point(30 + 75 * i, y);
                 tb_sckexittim[i].Width = 50;
@@ -692,7 +681,6 @@ namespace AS81_DTU_debugger
 
         private void add_admin_cb(string adm)
         {
-            var exitpacklogs = new ControlUpdate();
             // The form is disabled for the duration of the command so no other click runs
             // meanwhile. The only exit re-enables it.
             this.Enabled = false;
@@ -717,7 +705,6 @@ namespace AS81_DTU_debugger
 
         private void del_admin_cb(string adm)
         {
-            var exitpacklogs = new ControlUpdate();
             this.Enabled = false;
 
             // The same marker stripping as in add_admin_cb is applied before the delete command.
@@ -749,7 +736,6 @@ namespace AS81_DTU_debugger
             //存储管理员号码
             List<string> pm = getAdminList(cb);
 
-            var exitpacklogs = new ControlUpdate();
             // The form stays disabled while the device commands run. Every return path below sets
             // Enabled back to true, so any new early return must do the same.
             this.Enabled = false;

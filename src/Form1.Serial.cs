@@ -403,14 +403,12 @@ namespace AS81_DTU_debugger
         /// </summary>
         private void button8_Click(object sender, EventArgs e)
         {
-            string s;
-            string[] pots = SerialPort.GetPortNames();
+            string[] ports = SerialPort.GetPortNames();
 
             comboBox1.Items.Clear();
-            foreach (string ss in pots)
+            foreach (string port in ports)
             {
-                s = ss;
-                comboBox1.Items.Add(s);
+                comboBox1.Items.Add(port);
             }
             if (comboBox1.Items.Count != 0)
             {
