@@ -234,7 +234,7 @@ namespace AS81_DTU_debugger
                 // stored.
                 head[i++] = (byte)(sendBytes.Length >> 8);
                 head[i++] = (byte)(sendBytes.Length & 0xFF);
-                head[i++] = (byte)0;
+                head[i++] = 0;
 
                 // The checksum is a UInt32 sum of every header byte and every payload byte,
                 // wrapping modulo 2^32, and is sent high byte first. Example: 55 55 55 DD, a zero
@@ -299,7 +299,7 @@ namespace AS81_DTU_debugger
                 // validated. On invalid text nothing is sent.
                 head[i++] = (byte)((str.Length / 3 + yu) >> 8);
                 head[i++] = (byte)((str.Length / 3 + yu) & 0xFF);
-                head[i++] = (byte)0;
+                head[i++] = 0;
 
                 for (j = 0; j < 16; j++)
                 {
@@ -434,8 +434,8 @@ namespace AS81_DTU_debugger
             Bytes[13] = (byte)(param_id >> 8);
             // Byte 14 selects the operation: 1 here for query, 2 in button15 for set, 3 in
             // button14 for execute. Byte 15 is 1 in all three.
-            Bytes[14] = (byte)0x01;
-            Bytes[15] = (byte)0x01;
+            Bytes[14] = 0x01;
+            Bytes[15] = 0x01;
 
             // The checksum covers the 16 header bytes. After the loop i is 16, so the four
             // big-endian sum bytes fill indexes 16–19.
@@ -511,8 +511,8 @@ namespace AS81_DTU_debugger
 
             Bytes[12] = (byte)param_id;
             Bytes[13] = (byte)(param_id >> 8);
-            Bytes[14] = (byte)0x02;
-            Bytes[15] = (byte)0x01;
+            Bytes[14] = 0x02;
+            Bytes[15] = 0x01;
 
             for (i = 0; i < datalen; i++)
             {
@@ -584,8 +584,8 @@ namespace AS81_DTU_debugger
 
             Bytes[12] = (byte)param_id;
             Bytes[13] = (byte)(param_id >> 8);
-            Bytes[14] = (byte)0x03;
-            Bytes[15] = (byte)0x01;
+            Bytes[14] = 0x03;
+            Bytes[15] = 0x01;
 
             for (i = 0; i < 16; i++)
             {

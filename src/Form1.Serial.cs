@@ -299,18 +299,16 @@ namespace AS81_DTU_debugger
             foreach (Control ctrl in tabControl1.TabPages[tabControl1.SelectedIndex].Controls)
             {
                 Thread thread;
-                ThreadStart threadstart = null;
 
                 if (!(ctrl is RadioButton))
                     continue;
 
                 if ((ctrl as RadioButton).Checked == true && (ctrl as RadioButton).AccessibleDescription.IndexOf("ch") >= 0)
                 {
-                    if (threadstart == null)
-                        threadstart = delegate()
-                        {
-                            _at_cbs[ctrl.Name](1, ctrl.Name);
-                        };
+                    ThreadStart threadstart = delegate()
+                    {
+                        _at_cbs[ctrl.Name](1, ctrl.Name);
+                    };
 
                     thread = new Thread(threadstart);
                     thread.Start();
@@ -337,18 +335,16 @@ namespace AS81_DTU_debugger
             foreach (Control ctrl in tabControl1.TabPages[tabControl1.SelectedIndex].Controls)
             {
                 Thread thread;
-                ThreadStart threadstart = null;
 
                 if (!(ctrl is RadioButton))
                     continue;
 
                 if ((ctrl as RadioButton).Checked == true && (ctrl as RadioButton).AccessibleDescription.IndexOf("sh") >= 0)
                 {
-                    if (threadstart == null)
-                        threadstart = delegate()
-                        {
-                            _at_cbs[ctrl.Name](2, ctrl.Name);
-                        };
+                    ThreadStart threadstart = delegate()
+                    {
+                        _at_cbs[ctrl.Name](2, ctrl.Name);
+                    };
 
                     thread = new Thread(threadstart);
                     thread.Start();
@@ -376,18 +372,16 @@ namespace AS81_DTU_debugger
             foreach (Control ctrl in tabControl1.TabPages[tabControl1.SelectedIndex].Controls)
             {
                 Thread thread;
-                ThreadStart threadstart = null;
 
                 if (!(ctrl is RadioButton))
                     continue;
 
                 if ((ctrl as RadioButton).Checked == true && (ctrl as RadioButton).AccessibleDescription.IndexOf("zh") >= 0)
                 {
-                    if (threadstart == null)
-                        threadstart = delegate()
-                        {
-                            _at_cbs[ctrl.Name](3, ctrl.Name);
-                        };
+                    ThreadStart threadstart = delegate()
+                    {
+                        _at_cbs[ctrl.Name](3, ctrl.Name);
+                    };
 
                     thread = new Thread(threadstart);
                     thread.Start();
@@ -590,7 +584,7 @@ namespace AS81_DTU_debugger
         private void label39_Click(object sender, EventArgs e)
         {
             label39.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            label39_color = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            label39_color = System.Drawing.Color.FromArgb(224, 224, 224);
             label39.BackColor = label39_color;
             label40.BorderStyle = System.Windows.Forms.BorderStyle.None;
             label40_color = System.Drawing.Color.Silver;
@@ -624,7 +618,7 @@ namespace AS81_DTU_debugger
         private void label20_Click(object sender, EventArgs e)
         {
             label20.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            label20_color = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            label20_color = System.Drawing.Color.FromArgb(224, 224, 224);
             label20.BackColor = label20_color;
             label40.BorderStyle = System.Windows.Forms.BorderStyle.None;
             label40_color = System.Drawing.Color.Silver;
@@ -652,7 +646,7 @@ namespace AS81_DTU_debugger
         private void label40_Click(object sender, EventArgs e)
         {
             label40.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            label40_color = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            label40_color = System.Drawing.Color.FromArgb(224, 224, 224);
             label40.BackColor = label40_color;
             label20.BorderStyle = System.Windows.Forms.BorderStyle.None;
             label20_color = System.Drawing.Color.Silver;
